@@ -1,0 +1,69 @@
+using System;
+using System.Diagnostics;
+using System.Text.RegularExpressions;
+
+namespace ServiceEvsalia
+{
+    class GitBrigde : IDisposable
+    {
+        public string Caminho { get; set; }
+
+        string caminhoPadrao;
+        public GitBrigde(string caminho)
+        {
+            Caminho = caminho;
+            caminhoPadrao = Environment.CurrentDirectory;
+            Environment.CurrentDirectory = Caminho;
+        }
+
+        public void Pull()
+        {
+            Process Proc = new Process();
+            Proc.StartInfo.FileName = Environment.GetEnvironmentVariable("GIT");
+            Proc.StartInfo.Arguments = "pull";
+            Proc.Start();
+            Proc.WaitForExit();
+        }
+
+        public void Push()
+        {
+            Add();
+            Process Proc = new Process();
+            Proc.StartInfo.FileName = Environment.GetEnvironmentVariable("GIT");
+            Proc.StartInfo.Arguments = "push";
+            Proc.Start();
+            Proc.WaitForExit();
+        }
+
+        public void Commit(string comentario)
+        {
+            Process Proc = new Process();
+            Proc.StartInfo.FileName = Environment.GetEnvironmentVariable("GIT");
+            //Executar Commit
+            Proc.StartInfo.Arguments = "commit -am \"" + EscaparArgumento("GitBridge_" + comentario + "_" + Environment.UserName) + "\"";
+            Proc.Start();
+            Proc.WaitForExit();
+        }
+
+        public void Add()
+        {
+            Process Proc = new Process();
+            Proc.StartInfo.FileName = Environment.GetEnvironmentVariable("GIT");
+            Proc.StartInfo.Arguments = "add .";
+            Proc.Start();
+            Proc.WaitForExit();
+        }
+
+        private static string EscaparArgumento(string texto)
+        {
+            string escapado = Regex.Replace(texto, @"(\\*)""", @"$1$1\""");
+            return Regex.Replace(escapado, @"(\\+)$", @"$1$1");
+        }
+
+        public void Dispose()
+        {
+            Environment.CurrentDirectory = caminhoPadrao;
+            GC.SuppressFinalize(this);
+        }
+    }
+}

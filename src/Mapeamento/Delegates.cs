@@ -1,0 +1,7 @@
+using System.Drawing;
+using ServiceSolaris;
+
+namespace ServiceSolaris.Mapeamento
+{
+    public delegate void EventMap(Image mapa);
+}

@@ -1,0 +1,7 @@
+namespace ServiceSolaris.Mapeamento
+{
+    public enum Oculus
+    {
+        Direito, Esquerdo
+    }
+}

@@ -1,0 +1,12 @@
+using System.Windows.Forms;
+using AForge.Video;
+using AForge.Video.DirectShow;
+
+namespace ServiceEvsalia
+{
+    public partial class Principal : Form
+    {
+        private delegate void EscreverCallBack(string str);
+        private delegate void MovimentoCallBack();
+    }
+}
