@@ -2,7 +2,7 @@ using System.Windows.Forms;
 using AForge.Video;
 using AForge.Video.DirectShow;
 
-namespace ServiceEvsalia
+namespace ServiceSolaris
 {
     public partial class Principal : Form
     {

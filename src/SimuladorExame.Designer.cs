@@ -1,4 +1,4 @@
-namespace ServiceEvsalia
+namespace ServiceSolaris
 {
     partial class SimuladorExame
     {

@@ -3,10 +3,10 @@ using System.Drawing;
 using System.Windows.Forms;
 using AForge.Video.DirectShow;
 using System.Threading.Tasks;
-using ServiceEvsalia.Estrategias;
-using ServiceEvsalia.Mapeamento;
+using ServiceSolaris.Estrategias;
+using ServiceSolaris.Mapeamento;
 
-namespace ServiceEvsalia
+namespace ServiceSolaris
 {
     public partial class SimuladorExame : Form
     {

@@ -1,7 +1,7 @@
-using ServiceEvsalia;
+using ServiceSolaris;
 using System.Runtime.CompilerServices;
 
-namespace ServiceEvsalia
+namespace ServiceSolaris
 {
     struct Estagios
     {

@@ -1,7 +1,7 @@
 using System;
 using System.Runtime.CompilerServices;
 
-namespace ServiceEvsalia
+namespace ServiceSolaris
 {
     public class Cupula: System.ComponentModel.INotifyPropertyChanged
     {

@@ -2,7 +2,7 @@ using System;
 using System.Diagnostics;
 using System.Text.RegularExpressions;
 
-namespace ServiceEvsalia
+namespace ServiceSolaris
 {
     class GitBrigde : IDisposable
     {

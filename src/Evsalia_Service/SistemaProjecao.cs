@@ -1,4 +1,4 @@
-namespace ServiceEvsalia
+namespace ServiceSolaris
 {
     using System;
     using System.Threading.Tasks;

@@ -1,4 +1,4 @@
-namespace ServiceEvsalia.Mapeamento
+namespace ServiceSolaris.Mapeamento
 {
     public struct Ponto
     {

@@ -13,7 +13,7 @@ using AForge.Imaging;
 using AForge.Math.Geometry;
 
 
-namespace ServiceEvsalia
+namespace ServiceSolaris
 {
     public class Camera
     {

@@ -4,13 +4,6 @@ using System.Diagnostics;
 using System.Threading;
 
 namespace ServiceSolaris {
-    #region Delegates usados nos eventos.
-
-    public delegate void EventByte(byte[] comando);
-    public delegate void EventInt(int n);
-    public delegate void EventNull();
-    #endregion
-
     public class Fluxo {
         //HANDLE DO DISPOSITIVO OBTIDO NA CONEXÃO
         //QUANDO UTILIZAR NOVOS MÉTODOS DA DLL ATRAVÉS DO EYETECHID, PARA QUALQUER OPERAÇÃO É PRECISO

@@ -1,4 +1,3 @@
-using Solaris.Sessao;
 using System;
 using System.Threading.Tasks;
 

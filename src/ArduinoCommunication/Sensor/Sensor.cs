@@ -1,10 +1,8 @@
 using System;
 using System.Threading.Tasks;
-using Solaris.Sessao;
 
 namespace ServiceSolaris
 {
-    public delegate void EventBool(bool value);
     public class Sensor
     {
         private static EstSensor sensorLeft = new EstSensor(-300, 115,false);

@@ -4,11 +4,11 @@ using System.Linq;
 using System.IO;
 using System.Windows.Forms;
 
-namespace ServiceEvsalia
+namespace ServiceSolaris
 {
     static class Parametros
     {
-        public static string pathFile = "Evsalia.ini";
+        public static string pathFile = "Solaris.ini";
 		public static string pathMapeamento = "Mapeamentos\\";
         private static bool iniAlterado = false;
 

@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 
-namespace ServiceEvsalia
+namespace ServiceSolaris
 {
     static class Program
     {

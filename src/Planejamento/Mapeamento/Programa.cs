@@ -3,10 +3,8 @@ using System.IO;
 using System.Collections.Generic;
 using System.Drawing;
 
-namespace ServiceEvsalia.Mapeamento
+namespace ServiceSolaris.Mapeamento
 {
-    public delegate void EventMap(Image mapa);
-
     public abstract class Programa
     {
         protected string nome;

@@ -42,7 +42,7 @@ namespace ServiceSolaris.Estrategias
         public override async Task IniciaExame()
         {
             await Hardware.Bipar(50);
-            this.Estimulo.CorBranca();
+            Estimulo.CorBranca();
             Cupula.CorBranca((int)Cupula.BrancoHigh);
             DeterminarLimiarIdade();
             await TestarPontos(programa.Pontos);

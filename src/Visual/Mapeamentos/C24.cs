@@ -1,6 +1,6 @@
 using System.Drawing;
 
-namespace ServiceEvsalia.Mapeamento
+namespace ServiceSolaris.Mapeamento
 {
     class Central24 : Programa
     {

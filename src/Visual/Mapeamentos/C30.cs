@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 
-namespace ServiceEvsalia.Mapeamento
+namespace ServiceSolaris.Mapeamento
 {
     class Central30 : Programa
     {

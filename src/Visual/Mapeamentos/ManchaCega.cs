@@ -3,7 +3,7 @@ using System.Drawing;
 using System.Linq;
 using System.Threading.Tasks;
 
-namespace ServiceEvsalia.Mapeamento
+namespace ServiceSolaris.Mapeamento
 {
     class ManchaCega : Programa
     {

@@ -1,6 +1,6 @@
 #pragma warning disable 1591
 
-namespace ServiceEvsalia.Properties {
+namespace ServiceSolaris.Properties {
     
     
     /// <summary>
@@ -30,7 +30,7 @@ namespace ServiceEvsalia.Properties {
         internal static global::System.Resources.ResourceManager ResourceManager {
             get {
                 if ((resourceMan == null)) {
-                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("ServiceEvsalia.Properties.Resources", typeof(Resources).Assembly);
+                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("ServiceSolaris.Properties.Resources", typeof(Resources).Assembly);
                     resourceMan = temp;
                 }
                 return resourceMan;

@@ -1,4 +1,4 @@
-namespace ServiceEvsalia.Properties {
+namespace ServiceSolaris.Properties {
     
     
     [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]

@@ -9,9 +9,6 @@ using System.Threading.Tasks;
 
 namespace ServiceSolaris
 {
-    public delegate void EventInt(int valor);
-    public delegate void EventString(string str);
-
     public class Estimulo
     {
         static byte[] atenuacaoPWM = new byte[5] { 43, 48, 48, 48, 48 };
