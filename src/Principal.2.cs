@@ -1,3 +1,4 @@
+using System.Drawing;
 using System.Windows.Forms;
 using AForge.Video;
 using AForge.Video.DirectShow;
@@ -8,5 +9,43 @@ namespace ServiceSolaris
     {
         private delegate void EscreverCallBack(string str);
         private delegate void MovimentoCallBack();
+
+        private Camera cam;
+        private bool stop = false;
+        private bool pararLeitura = true;
+
+        // Mensagens da mcHID.dll: conexão, desconexão e dados lidos do dispositivo.
+        protected override void WndProc(ref Message m)
+        {
+            if (m.Msg == BelbelixHID.WM_HID_EVENT)
+            {
+                switch (m.WParam.ToInt32())
+                {
+                    case BelbelixHID.NOTIFY_PLUGGED:
+                        Fluxo.DispositivoConectado((uint)m.LParam.ToInt64());
+                        break;
+                    case BelbelixHID.NOTIFY_UNPLUGGED:
+                        Fluxo.DispositivoDesconectado((uint)m.LParam.ToInt64());
+                        break;
+                    case BelbelixHID.NOTIFY_READ:
+                        Fluxo.LerDados((uint)m.LParam.ToInt64());
+                        break;
+                }
+            }
+            base.WndProc(ref m);
+        }
+
+        private async void Fluxo_Conectou()
+        {
+            CONECTAR_DISPOSITIVO.Text = "CONECTADO";
+            CONECTAR_DISPOSITIVO.BackColor = Color.LimeGreen;
+            await Inicializa();
+        }
+
+        private void Fluxo_Desconectou()
+        {
+            CONECTAR_DISPOSITIVO.Text = "DESCONECTADO";
+            CONECTAR_DISPOSITIVO.BackColor = Color.Red;
+        }
     }
 }

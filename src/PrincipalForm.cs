@@ -38,21 +38,21 @@ namespace ServiceSolaris
                     {
                         try
                         {
-                            string arquivo = "\\" + serial + ".ini";
-                            string caminho = "SolarisIniMap\\" + serial + "\\";
+                            string arquivo = serial + ".ini";
+                            string caminho = Path.Combine("SolarisIniMap", serial);
                             if (!Directory.Exists(caminho))
                                 Directory.CreateDirectory(caminho);
 
-                            if (!File.Exists(caminho + arquivo))
+                            if (!File.Exists(Path.Combine(caminho, arquivo)))
                             {
                                 MessageBox.Show("Não existe um ini para este serial.\nSerá criado um ini para este serial a partir do ini padrão (Solaris.ini) e o mapeamento será criado a partir do mapeamento padrão (Mapeamentos).", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Question);
-                                File.Copy("Solaris.ini", caminho + arquivo, true);
-                                Directory.CreateDirectory(caminho + "\\Mapeamentos");
+                                File.Copy("Solaris.ini", Path.Combine(caminho, arquivo), true);
+                                Directory.CreateDirectory(Path.Combine(caminho, "Mapeamentos"));
                                 foreach (string arq in Directory.EnumerateFiles("Mapeamentos"))
-                                    File.Copy(arq, caminho + arq, true);
+                                    File.Copy(arq, Path.Combine(caminho, arq), true);
                             }
-                            Parametros.pathFile = caminho + arquivo;
-                            Parametros.pathMapeamento = caminho + "Mapeamentos\\";
+                            Parametros.pathFile = Path.Combine(caminho, arquivo);
+                            Parametros.pathMapeamento = Path.Combine(caminho, "Mapeamentos") + Path.DirectorySeparatorChar;
 
                         }
                         catch (Exception ex)
@@ -248,7 +248,7 @@ namespace ServiceSolaris
             // Exibe a versao do software e conecta ao dispositivo.
             tsslbVersionSoftware.Text = "Versão Software: " + Assembly.GetExecutingAssembly().GetName().Version.ToString();
             CONECTAR_DISPOSITIVO.BackColor = Color.Yellow;
-            BelbelixHID.Connect(this.Handle);
+            try { BelbelixHID.Connect(this.Handle); } catch (DllNotFoundException) { }
 
             Stopwatch cron = new Stopwatch();
             cron.Start();
@@ -267,9 +267,25 @@ namespace ServiceSolaris
                 }
                 if (d == DialogResult.Cancel)
                     System.Windows.Forms.Application.Exit();
-                BelbelixHID.Connect(this.Handle);
+                try { BelbelixHID.Connect(this.Handle); } catch (DllNotFoundException) { }
                 await Task.Delay(500);
             }
+        }
+
+        private void CONECTAR_DISPOSITIVO_Click(object sender, EventArgs e)
+        {
+            CONECTAR_DISPOSITIVO.BackColor = Color.Yellow;
+            try { BelbelixHID.Connect(this.Handle); } catch (DllNotFoundException) { }
+        }
+
+        private void timer1_Tick(object sender, EventArgs e)
+        {
+            toolStripStatusLabel2.Text = DateTime.Now.ToString("HH:mm:ss");
+        }
+
+        private void salirToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            this.Close();
         }
 
         // Troca de cores e intensidade:
@@ -391,6 +407,12 @@ namespace ServiceSolaris
 
         private void USB_FORM_FormClosing(object sender, FormClosingEventArgs e)
         {
+            if (DialogResult.Yes != MessageBox.Show("Deseja sair do programa?", "Sair", MessageBoxButtons.YesNo, MessageBoxIcon.Question))
+            {
+                e.Cancel = true;
+                return;
+            }
+            Fluxo.Conectou -= Fluxo_Conectou;
             Fluxo.DispositivoDesconectado(Fluxo.Controlador);
             if (cam != null && cam.VideoDevice != null) cam.StopCamera();
             GitBrigde git = new GitBrigde((new DirectoryInfo(@"SolarisIniMap")).FullName);
@@ -691,6 +713,17 @@ namespace ServiceSolaris
             trackAdPWM_Servo_Estimulo.Visible = true;
             trackAdPWM_Servo_Tamanho.Enabled = true;
             trackAdPWM_Servo_Tamanho.Visible = true;
+        }
+
+        private void DisableCheckBox()
+        {
+            gBCor.Enabled = false;
+            gBTamanho.Enabled = false;
+            buttonGravarPwmsIni.Enabled = false;
+            trackAdPWM_Servo_Estimulo.Enabled = false;
+            trackAdPWM_Servo_Estimulo.Visible = false;
+            trackAdPWM_Servo_Tamanho.Enabled = false;
+            trackAdPWM_Servo_Tamanho.Visible = false;
         }
         
         private void bTQueixeira_Up_MouseUp(object sender, MouseEventArgs e)

@@ -37,6 +37,7 @@ namespace ServiceSolaris
 
         public void Commit(string comentario)
         {
+            Add();
             Process Proc = new Process();
             Proc.StartInfo.FileName = Environment.GetEnvironmentVariable("GIT");
             //Executar Commit

@@ -412,39 +412,10 @@ namespace ServiceSolaris
 			Parametros.UpdateIni("Camera", cam.VideoDevice.Source.Split('#')[3]);
 		}
 
-		// Solaris Mapped key
-		private void Principal_KeyDown(object sender, KeyEventArgs e)
+		private void button8_Click(object sender, EventArgs e)
 		{
-			switch (e.KeyData)
-			{
-				case Keys.NumPad1:
-					this.buttonLeftDown.PerformClick();
-					break;
-				case Keys.NumPad2:
-					this.buttonMapDown.PerformClick();
-					break;
-				case Keys.NumPad3:
-					this.buttonMapRightDown.PerformClick();
-					break;
-				case Keys.NumPad4:
-					this.buttonMapLeft.PerformClick();
-					break;
-				case Keys.NumPad5:
-					this.button16.PerformClick();
-					break;
-				case Keys.NumPad6:
-					this.buttonMapRight.PerformClick();
-					break;
-				case Keys.NumPad7:
-					this.buttonMapLeftUp.PerformClick();
-					break;
-				case Keys.NumPad8:
-					this.buttonMapUp.PerformClick();
-					break;
-				case Keys.NumPad9:
-					this.buttonMapRightUp.PerformClick();
-					break;
-			}
+			if (cam != null && cam.VideoDevice != null)
+				cam.VideoDevice.DisplayPropertyPage(this.Handle);
 		}
 
 		#endregion;
@@ -668,6 +639,32 @@ namespace ServiceSolaris
 			}
 		}
 
+		private async void button4_Click(object sender, EventArgs e)
+		{
+			try
+			{
+				Sensor.Up = new EstSensor(Convert.ToInt32(this.tBSUCX.Text), Convert.ToInt32(this.tBSUCY.Text), false);
+
+				this.label7.Text = "Procurando...";
+				Coordenada coord = await Sensor.ProcurarSensorUp();
+
+				this.tBSUCX.Text = coord.X.ToString();
+				this.tBSUCY.Text = coord.Y.ToString();
+
+				this.label7.Text = "Procura sensor";
+			}
+			catch (TimeoutException ex)
+			{
+				MessageBox.Show(ex.Message, "Alerta [Principal]", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+				this.label7.Text = "Procura sensor";
+			}
+			catch (NullReferenceException ex)
+			{
+				MessageBox.Show(ex.Message, "Altera [Sensor]", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+				this.label7.Text = "Procura sensor";
+			}
+		}
+
 		private async void button5_Click(object sender, EventArgs e)
 		{
 			try
@@ -707,7 +704,7 @@ namespace ServiceSolaris
 		{
 			foreach (var item in Directory.EnumerateDirectories("SolarisIniMap"))
 			{
-				if (item.Split('\\')[1] == textBoxSerial.Text)
+				if (item.Split(Path.DirectorySeparatorChar)[1] == textBoxSerial.Text)
 				{
 					if (MessageBox.Show("Já existe um cadastro para este serial de solaris.\n Você realmente deseja continuar com a operação?", "Atenção", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes)
 						break;
@@ -719,7 +716,7 @@ namespace ServiceSolaris
 				}
 			}
 
-			Hardware.EscreverSerial(textBoxSerial.Text);
+			await Hardware.EscreverSerial(textBoxSerial.Text);
 
 			DisableCheckBox();
 

@@ -31,11 +31,11 @@ namespace ServiceSolaris
                 return "SEM COMUNICAÇÃO";
             }
         }
-        public static void EscreverSerial(string serial) {
+        public static async Task EscreverSerial(string serial) {
             byte[] comando = new byte[12];
             System.Array.Copy(new byte[] {0,78,87},comando,3);
             System.Array.Copy(System.Text.Encoding.UTF8.GetBytes(serial), 0, comando, 3, serial.Length);
-            Fluxo.EnviarComando(comando);
+            await Fluxo.EnviarAsync(comando);
         }
 
         public static async Task<string> LerFirmware() {
