@@ -1,4 +1,5 @@
 using System.Drawing;
+using System.Text;
 using System.Windows.Forms;
 using AForge.Video;
 using AForge.Video.DirectShow;
@@ -40,6 +41,30 @@ namespace ServiceSolaris
             CONECTAR_DISPOSITIVO.Text = "CONECTADO";
             CONECTAR_DISPOSITIVO.BackColor = Color.LimeGreen;
             await Inicializa();
+        }
+
+        // Mensagens enviadas (na thread de envio do Fluxo) e recebidas, listadas na tela.
+        private void Fluxo_Escreveu(byte[] dados)
+        {
+            BeginInvoke(new EscreverCallBack(texto => Mesages_USB_Enviados.Items.Add(texto)), Encoding.ASCII.GetString(dados).Trim('\0'));
+        }
+
+        private void Fluxo_Leu(byte[] dados)
+        {
+            Mesages_USB_Recebidos.Items.Add(Encoding.ASCII.GetString(dados).Trim('\0'));
+        }
+
+        private void SistemaProjecao_SistemaMovimentou()
+        {
+            if (InvokeRequired)
+            {
+                BeginInvoke(new MovimentoCallBack(SistemaProjecao_SistemaMovimentou));
+                return;
+            }
+            tBPOSX.Text = textBoxMapX.Text = SistemaProjecao.PosicaoAtual.X.ToString("0000");
+            tBPOSY.Text = textBoxMapY.Text = SistemaProjecao.PosicaoAtual.Y.ToString("0000");
+            tBCOORDX.Text = textBoxMapXRC.Text = SistemaProjecao.CoordenadaRC.X.ToString("0000");
+            tBCOORDY.Text = textBoxMapYRC.Text = SistemaProjecao.CoordenadaRC.Y.ToString("0000");
         }
 
         private void Fluxo_Desconectou()

@@ -85,6 +85,14 @@ namespace ServiceSolaris
 
             Fluxo.Conectou += Fluxo_Conectou;
             Fluxo.Desconectou += Fluxo_Desconectou;
+            Fluxo.Escreveu += Fluxo_Escreveu;
+            Fluxo.Leu += Fluxo_Leu;
+            SistemaProjecao.SistemaMovimentou += SistemaProjecao_SistemaMovimentou;
+            Sensor.OnLeuLeft += lido => button_SLeft.BackColor = lido ? Color.LimeGreen : Color.Gray;
+            Sensor.OnLeuRight += lido => button_SRight.BackColor = lido ? Color.LimeGreen : Color.Gray;
+            Sensor.OnLeuUp += lido => button_SUp.BackColor = lido ? Color.LimeGreen : Color.Gray;
+            Sensor.OnLeuDown += lido => button_SDown.BackColor = lido ? Color.LimeGreen : Color.Gray;
+            Sensor.OnLeuCenter += lido => button_SCenter.BackColor = lido ? Color.LimeGreen : Color.Gray;
             Estimulo.OnAlterouPWMBranco += valor => tBPWM_Servo_Estimulo_Branco.Text = valor.ToString("0000");
             Estimulo.OnAlterouPWMAzul += valor => tBPWM_Servo_Estimulo_Azul.Text = valor.ToString("0000");
             Estimulo.OnAlterouPWMVerde += valor => tBPWM_Servo_Estimulo_Verde.Text = valor.ToString("0000");

@@ -413,6 +413,9 @@ namespace ServiceSolaris
                 return;
             }
             Fluxo.Conectou -= Fluxo_Conectou;
+            Fluxo.Escreveu -= Fluxo_Escreveu;
+            Fluxo.Leu -= Fluxo_Leu;
+            SistemaProjecao.SistemaMovimentou -= SistemaProjecao_SistemaMovimentou;
             Fluxo.DispositivoDesconectado(Fluxo.Controlador);
             if (cam != null && cam.VideoDevice != null) cam.StopCamera();
             GitBrigde git = new GitBrigde((new DirectoryInfo(@"SolarisIniMap")).FullName);

@@ -181,19 +181,19 @@ namespace ServiceSolaris
 		private void trackAdTempoExposicao_ValueChanged(object sender, EventArgs e)
 		{
 			Estimulo.TempoEsperaEstimulo = this.trackAdTempoExposicao.Value;
-			Parametros.UpdateIni("Tempo_Exposicao", this.trackAdTempoExposicao.Value.ToString());
+			Parametros.UpdateIni("StimulusTime", this.trackAdTempoExposicao.Value.ToString());
 		}
 
 		private void trackAdTempoEspera_ValueChanged(object sender, EventArgs e)
 		{
 			Estimulo.TempoEsperaMaximo = this.trackAdTempoEspera.Value;
-			Parametros.UpdateIni("Tempo_Espera", this.trackAdTempoEspera.Value.ToString());
+			Parametros.UpdateIni("JoystickWaitTimeMax", this.trackAdTempoEspera.Value.ToString());
 		}
 
 		private void trackAdMudancaEstagio_ValueChanged(object sender, EventArgs e)
 		{
 			Estimulo.MudancaEstagio = (uint)trackAdMudancaEstagio.Value;
-			Parametros.UpdateIni("Mudanca_Estagio", trackAdMudancaEstagio.Value.ToString());
+			Parametros.UpdateIni("StageChange", trackAdMudancaEstagio.Value.ToString());
 		}
 
 		#endregion;

@@ -23,12 +23,11 @@
 #define NOTIFY_READ 4
 #define HANDLE 1u
 #define TAMANHO 25
-#define FILA 64
 
 static void *janela;
 static int notificar;
-static unsigned char fila[FILA][TAMANHO];
-static int inicio, fim;
+static unsigned char resposta[TAMANHO];
+static int respondeu;
 static int posX, posY;
 
 static const int centroX = 300, centroY = 300;
@@ -174,6 +173,7 @@ static void responder(const unsigned char *c, unsigned char *r)
 int Connect(void *pHostWin)
 {
     janela = pHostWin;
+    respondeu = 0;
     postar(NOTIFY_PLUGGED);
     return 1;
 }
@@ -189,9 +189,9 @@ int Write(unsigned int pHandle, const unsigned char *pData)
     if (pHandle != HANDLE)
         return 0;
     imprimir("comando ", pData);
-    responder(pData, fila[fim]);
-    imprimir("resposta", fila[fim]);
-    fim = (fim + 1) % FILA;
+    responder(pData, resposta);
+    imprimir("resposta", resposta);
+    respondeu = 1;
     if (notificar)
         postar(NOTIFY_READ);
     return 1;
@@ -199,9 +199,9 @@ int Write(unsigned int pHandle, const unsigned char *pData)
 
 int Read(unsigned int pHandle, unsigned char *pData)
 {
-    if (pHandle != HANDLE || inicio == fim)
+    if (pHandle != HANDLE || !respondeu)
         return 0;
-    memcpy(pData, fila[inicio], TAMANHO);
-    inicio = (inicio + 1) % FILA;
+    memcpy(pData, resposta, TAMANHO);
+    respondeu = 0;
     return 1;
 }

@@ -8,25 +8,19 @@ using AForge.Video.DirectShow;
 using ServiceSolaris;
 using Xunit;
 
-public class JanelasTests : IDisposable
+public class JanelasTests
 {
-    public JanelasTests()
-    {
-        Ui.Preparar();
-    }
-
-    public void Dispose()
-    {
-        Ui.FecharTudo();
-    }
-
     // Abre a janela principal como o programa a abre e espera o fim da carga.
-    internal static Principal AbrirPrincipal()
+    internal static Principal AbrirPrincipal(string serial = "ESL150002")
     {
+        if (serial != null)
+            File.WriteAllText("Solaris-serial.txt", serial);
         var principal = new Principal();
         principal.Show();
         var conectar = Ui.Campo<Button>(principal, "CONECTAR_DISPOSITIVO");
-        Ui.Esperar(() => conectar.BackColor != Color.Yellow && conectar.BackColor != SystemColors.Control);
+        var firmware = Ui.Campo<ToolStripStatusLabel>(principal, "toolStripStatus_FirmWare");
+        Ui.Esperar(() => conectar.BackColor == Color.Red || firmware.Text.EndsWith("1.0.5.0"));
+        Ui.Calmo();
         return principal;
     }
 
@@ -43,64 +37,73 @@ public class JanelasTests : IDisposable
     [Fact]
     public void Menus_AbremMapeamentoESimuladorEORelogioAnda()
     {
-        var principal = AbrirPrincipal();
-        Ui.Clicar(principal, "mapeamentoAvançadoToolStripMenuItem");
-        Ui.Clicar(principal, "examesToolStripMenuItem");
-        Assert.NotNull(Application.OpenForms["MapeamentoAvancado"]);
-        Assert.NotNull(Application.OpenForms["SimuladorExame"]);
+        Ui.Rodar(() =>
+        {
+            var principal = AbrirPrincipal();
+            Ui.Clicar(principal, "mapeamentoAvançadoToolStripMenuItem");
+            Ui.Clicar(principal, "examesToolStripMenuItem");
+            Assert.NotNull(Application.OpenForms["MapeamentoAvancado"]);
+            Assert.NotNull(Application.OpenForms["SimuladorExame"]);
 
-        var relogio = Ui.Campo<ToolStripStatusLabel>(principal, "toolStripStatusLabel2");
-        Ui.Esperar(() => relogio.Text == DateTime.Now.ToString("HH:mm:ss"));
+            var relogio = Ui.Campo<ToolStripStatusLabel>(principal, "toolStripStatusLabel2");
+            Ui.Esperar(() => relogio.Text == DateTime.Now.ToString("HH:mm:ss"));
+        });
     }
 
     [Fact]
     public void Camera_ListaConectaMostraComCruzConfiguraEGravaNoIni()
     {
-        var principal = AbrirPrincipal();
-        var dispositivos = Ui.Campo<ComboBox>(principal, "devicesCombo");
-        Ui.Clicar(principal, "devicesCombo");
-        dispositivos.SelectedIndex = 0;
-        var resolucoes = Ui.Campo<ComboBox>(principal, "videoResolutionsCombo");
-        Assert.Equal(new[] { "640 x 480", "320 x 240" }, resolucoes.Items.Cast<string>());
-        resolucoes.SelectedIndex = 1;
-
-        Ui.Clicar(principal, "connectButton");
-        Bitmap quadro = ProximoQuadro(Ui.Campo<VideoSourcePlayer>(principal, "videoSourcePlayer1"));
-        Assert.Equal(new Size(320, 240), quadro.Size);
-        Assert.Equal(Color.Yellow.ToArgb(), quadro.GetPixel(160 + 40, 120).ToArgb());
-
-        Ui.Clicar(principal, "button8");
-        Ui.Esperar(() => Ui.Mensagens.Any(m => m.Contains("320 x 240")));
-
-        Ui.Clicar(principal, "disconnectButton");
-        Assert.False(Ui.Campo<Camera>(principal, "cam").VideoDevice.IsRunning);
-
-        string anterior = Parametros.pathFile;
-        Parametros.pathFile = Path.GetTempFileName();
-        try
+        Ui.Rodar(() =>
         {
-            File.WriteAllLines(Parametros.pathFile, new[] { "#ini", "Camera=outra" });
-            Ui.Clicar(principal, "buttonGravarIniCamera");
-            var camera = new Camera(Parametros.SearchValue("Camera"));
-            Assert.Equal(Ui.Campo<Camera>(principal, "cam").VideoDevice.Source, camera.VideoDevice.Source);
-        }
-        finally
-        {
-            File.Delete(Parametros.pathFile);
-            Parametros.pathFile = anterior;
-        }
+            var principal = AbrirPrincipal();
+            var dispositivos = Ui.Campo<ComboBox>(principal, "devicesCombo");
+            Ui.Clicar(principal, "devicesCombo");
+            dispositivos.SelectedIndex = 0;
+            var resolucoes = Ui.Campo<ComboBox>(principal, "videoResolutionsCombo");
+            Assert.Equal(new[] { "640 x 480", "320 x 240" }, resolucoes.Items.Cast<string>());
+            resolucoes.SelectedIndex = 1;
+
+            Ui.Clicar(principal, "connectButton");
+            Bitmap quadro = ProximoQuadro(Ui.Campo<VideoSourcePlayer>(principal, "videoSourcePlayer1"));
+            Assert.Equal(new Size(320, 240), quadro.Size);
+            Assert.Equal(Color.Yellow.ToArgb(), quadro.GetPixel(160 + 40, 120).ToArgb());
+
+            Ui.Clicar(principal, "button8");
+            Ui.Esperar(() => Ui.Mensagens.Any(m => m.Contains("320 x 240")));
+
+            Ui.Clicar(principal, "disconnectButton");
+            Assert.False(Ui.Campo<Camera>(principal, "cam").VideoDevice.IsRunning);
+
+            string anterior = Parametros.pathFile;
+            Parametros.pathFile = Path.GetTempFileName();
+            try
+            {
+                File.WriteAllLines(Parametros.pathFile, new[] { "#ini", "Camera=outra" });
+                Ui.Clicar(principal, "buttonGravarIniCamera");
+                var camera = new Camera(Parametros.SearchValue("Camera"));
+                Assert.Equal(Ui.Campo<Camera>(principal, "cam").VideoDevice.Source, camera.VideoDevice.Source);
+            }
+            finally
+            {
+                File.Delete(Parametros.pathFile);
+                Parametros.pathFile = anterior;
+            }
+        });
     }
 
     [Fact]
     public void Simulador_MostraACameraDoIniRecortadaComOAlvo()
     {
-        var simulador = new SimuladorExame();
-        simulador.Show();
-        var player = Ui.Campo<VideoSourcePlayer>(simulador, "videoSourcePlayerCamera");
-        Bitmap quadro = ProximoQuadro(player);
-        Assert.Equal(player.Size, quadro.Size);
-        Assert.Equal(Color.Yellow.ToArgb(), quadro.GetPixel(quadro.Width / 2 + 20, quadro.Height / 2).ToArgb());
-        Assert.Empty(Ui.Mensagens);
+        Ui.Rodar(() =>
+        {
+            var simulador = new SimuladorExame();
+            simulador.Show();
+            var player = Ui.Campo<VideoSourcePlayer>(simulador, "videoSourcePlayerCamera");
+            Bitmap quadro = ProximoQuadro(player);
+            Assert.Equal(player.Size, quadro.Size);
+            Assert.Equal(Color.Yellow.ToArgb(), quadro.GetPixel(quadro.Width / 2 + 20, quadro.Height / 2).ToArgb());
+            Assert.Empty(Ui.Mensagens);
+        });
     }
 }
 

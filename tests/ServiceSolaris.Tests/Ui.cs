@@ -18,8 +18,12 @@ static class Ui
 
     public static readonly string Raiz = System.IO.Path.GetFullPath(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../"));
 
+    private static readonly string pastaDeTrabalho = Environment.CurrentDirectory;
+
     public static void Preparar(params DialogResult[] respostas)
     {
+        // Fechar a janela principal deixa a pasta de trabalho em SolarisIniMap (GitBrigde).
+        Environment.CurrentDirectory = pastaDeTrabalho;
         // Como o início do README: SolarisIniMap é o clone do servidor de ini, com GIT definido.
         if (!System.IO.Directory.Exists("SolarisIniMap"))
             Process.Start("sh", "\"" + Raiz + "stubs/ini-server/ini-server.sh\" .").WaitForExit();
@@ -28,6 +32,12 @@ static class Ui
         Respostas.Clear();
         foreach (var r in respostas)
             Respostas.Enqueue(r);
+        Responder();
+    }
+
+    // Um relógio por thread responde às caixas de mensagem abertas nela.
+    private static void Responder()
+    {
         if (relogio != null)
             return;
         relogio = new System.Windows.Forms.Timer { Interval = 50 };
@@ -45,6 +55,56 @@ static class Ui
             }
     }
 
+    // Os testes de janela rodam todos numa mesma thread, como as janelas do programa: no Mono o
+    // contexto de sincronização das janelas (onde continuam os awaits) é um só, o da primeira thread.
+    private static Thread threadDasJanelas;
+    private static readonly System.Collections.Concurrent.BlockingCollection<Action> trabalhos = new System.Collections.Concurrent.BlockingCollection<Action>();
+
+    public static void Rodar(Action corpo)
+    {
+        lock (trabalhos)
+            if (threadDasJanelas == null)
+            {
+                threadDasJanelas = new Thread(() =>
+                {
+                    while (true)
+                    {
+                        Action trabalho;
+                        if (trabalhos.TryTake(out trabalho, 20))
+                            trabalho();
+                        else
+                            Application.DoEvents();
+                    }
+                }) { IsBackground = true };
+                threadDasJanelas.SetApartmentState(ApartmentState.STA);
+                threadDasJanelas.Start();
+            }
+        Exception erro = null;
+        var feito = new ManualResetEventSlim();
+        trabalhos.Add(() =>
+        {
+            try
+            {
+                Preparar();
+                corpo();
+            }
+            catch (Exception e)
+            {
+                erro = e;
+            }
+            finally
+            {
+                try { FecharTudo(); }
+                catch (Exception e) { erro = erro ?? e; }
+                feito.Set();
+            }
+        });
+        if (!feito.Wait(240000))
+            throw new TimeoutException("O teste de janela não terminou. Mensagens: " + string.Join(" | ", Mensagens));
+        if (erro != null)
+            System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(erro).Throw();
+    }
+
     public static void Esperar(Func<bool> condicao, int ms = 20000)
     {
         var cron = Stopwatch.StartNew();
@@ -55,6 +115,14 @@ static class Ui
             Application.DoEvents();
             Thread.Sleep(10);
         }
+    }
+
+    // Espera o dispositivo ficar quieto: nenhum comando na fila por 700 ms (o HomeXY manda dois H
+    // com 300 ms entre eles), como um usuário que espera o motor parar antes do próximo clique.
+    public static void Calmo()
+    {
+        var calmo = Stopwatch.StartNew();
+        Esperar(() => { if (ServiceSolaris.Fluxo.listaComandoEnviar.Count > 0) calmo.Restart(); return calmo.ElapsedMilliseconds > 700; });
     }
 
     public static void Pausa(int ms)
@@ -86,6 +154,7 @@ static class Ui
         Respostas.Clear();
         for (int i = 0; i < 10; i++)
             Respostas.Enqueue(DialogResult.Yes);
+        Responder();
         foreach (Form f in Application.OpenForms.Cast<Form>().Reverse().ToList())
             f.Close();
         Application.DoEvents();
