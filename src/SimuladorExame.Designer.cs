@@ -333,7 +333,8 @@ namespace ServiceSolaris
             "CENTRAL 30",
             "CENTRAL 24",
             "PERIFERICO",
-            "CENTRAL 10"});
+            "CENTRAL 10",
+            "MACULA"});
             this.comboBoxPrograma.Location = new System.Drawing.Point(62, 226);
             this.comboBoxPrograma.Name = "comboBoxPrograma";
             this.comboBoxPrograma.Size = new System.Drawing.Size(176, 21);

@@ -108,7 +108,7 @@ static int viu(const unsigned char *pwm)
     double x = (posX - centroX) / 5.0, y = (posY - centroY) / 5.0;
     if (hypot(x - 15, y + 1.5) <= 4 || hypot(x + 15, y + 1.5) <= 4)
         return 0;
-    return pwm[0] == '+' || numero(pwm, 4) >= 100;
+    return pwm[0] == '+' || abs(numero(pwm, 4)) >= 100; /* the sign tells the stage */
 }
 
 static void responder(const unsigned char *c, unsigned char *r)

@@ -13,8 +13,11 @@ public class JanelasTests
     // Abre a janela principal como o programa a abre e espera o fim da carga.
     internal static Principal AbrirPrincipal(string serial = "ESL150002")
     {
+        // o serial dos testes parte sempre do ini e dos mapas padrão
         if (serial != null)
             File.WriteAllText("Solaris-serial.txt", serial);
+        if (serial != null && Directory.Exists("SolarisIniMap/" + serial))
+            Directory.Delete("SolarisIniMap/" + serial, true);
         var principal = new Principal();
         principal.Show();
         var conectar = Ui.Campo<Button>(principal, "CONECTAR_DISPOSITIVO");

@@ -14,9 +14,6 @@ public class PrincipalTests
 
     private void Abrir()
     {
-        // cada teste parte do ini padrão (Solaris.ini), copiado de novo para o serial
-        if (Directory.Exists("SolarisIniMap/ESL150002"))
-            Directory.Delete("SolarisIniMap/ESL150002", true);
         principal = JanelasTests.AbrirPrincipal();
         Ui.Clicar(principal, "button2");
     }
@@ -90,8 +87,7 @@ public class PrincipalTests
             Campo<TextBox>("textBoxMapRes").Text = "10";
             Clicar("buttonMapRightUp");
             Posicao("0360", "0330", "0060", "0030");
-            principal.GetType().GetMethod("Principal_KeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                .Invoke(principal, new object[] { principal, new KeyEventArgs(Keys.NumPad1) });
+            Ui.Tecla(principal, Keys.NumPad1);
             Posicao("0350", "0320", "0050", "0020");
             Campo<TextBox>("tBCoordenadaX").Text = "-20";
             Campo<TextBox>("tBCoordenadaY").Text = "10";

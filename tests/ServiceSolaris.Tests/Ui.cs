@@ -136,17 +136,22 @@ static class Ui
         return (T)objeto.GetType().GetField(nome, Privado).GetValue(objeto);
     }
 
+    public static void Tecla(Form janela, Keys tecla)
+    {
+        janela.GetType().GetMethod("OnKeyDown", Privado).Invoke(janela, new object[] { new KeyEventArgs(tecla) });
+    }
+
     public static void Clicar(object objeto, string nome)
     {
         object controle = objeto.GetType().GetField(nome, Privado).GetValue(objeto);
         controle.GetType().GetMethod("OnClick", Privado, null, new[] { typeof(EventArgs) }, null).Invoke(controle, new object[] { EventArgs.Empty });
     }
 
-    public static void Mouse(object objeto, string nome, string evento, MouseButtons botao, int y = 0)
+    public static void Mouse(object objeto, string nome, string evento, MouseButtons botao, int x = 0, int y = 0)
     {
         var controle = Campo<Control>(objeto, nome);
         controle.GetType().GetMethod("On" + evento, Privado, null, new[] { typeof(MouseEventArgs) }, null)
-            .Invoke(controle, new object[] { new MouseEventArgs(botao, 1, 0, y, 0) });
+            .Invoke(controle, new object[] { new MouseEventArgs(botao, 1, x, y, 0) });
     }
 
     public static void FecharTudo()

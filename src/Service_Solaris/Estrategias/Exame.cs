@@ -112,7 +112,8 @@ namespace ServiceSolaris.Estrategias
                 x = SistemaProjecao.CoordenadaRC.X + rand.Next(-200, 200);
                 y = SistemaProjecao.CoordenadaRC.Y + rand.Next(-200, 200);
     
-            }while(x > SistemaProjecao.MaxCoordX|| y > SistemaProjecao.MaxCoordY);
+            }while(x + SistemaProjecao.CentroFix.X > SistemaProjecao.MaxCoordX || y + SistemaProjecao.CentroFix.Y > SistemaProjecao.MaxCoordY
+                || x + SistemaProjecao.CentroFix.X < 0 || y + SistemaProjecao.CentroFix.Y < 0);
 
             int resp = await SistemaProjecao.TestaEstimuloRCFix(new Coordenada(x,y), 100);
             if (resp == 2)
