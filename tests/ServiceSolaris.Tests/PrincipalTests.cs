@@ -284,7 +284,7 @@ public class PrincipalTests
 
             Parametros.UpdateIni("EngineSpeed", "1234");
             Ui.Respostas.Enqueue(DialogResult.Yes);
-            principal.Close();
+            Clicar("salirToolStripMenuItem");
             Assert.True(principal.IsDisposed);
             Assert.False(Fluxo.Conexao);
             Ui.Preparar();
