@@ -274,6 +274,8 @@ namespace ServiceSolaris
 
         private void CONECTAR_DISPOSITIVO_Click(object sender, EventArgs e)
         {
+            if (Fluxo.Conexao)
+                return;
             CONECTAR_DISPOSITIVO.BackColor = Color.Yellow;
             try { BelbelixHID.Connect(this.Handle); } catch (DllNotFoundException) { }
         }

@@ -56,6 +56,19 @@ public class DispositivoTests
             Assert.Equal("ESL150001", Ui.Campo<TextBox>(principal, "textBoxSerial").Text);
             Assert.Equal("Versão Firmware: 1.0.5.0", Ui.Campo<ToolStripStatusLabel>(principal, "toolStripStatus_FirmWare").Text);
 
+            // CONECTAR DISPOSITIVO: conectado, não muda nada; depois que o dispositivo sai, conecta de novo
+            var conectar = Ui.Campo<Button>(principal, "CONECTAR_DISPOSITIVO");
+            var enviados = Ui.Campo<ListBox>(principal, "Mesages_USB_Enviados");
+            int antes = enviados.Items.Count;
+            Ui.Clicar(principal, "CONECTAR_DISPOSITIVO");
+            Ui.Pausa(500);
+            Assert.Equal(antes, enviados.Items.Count);
+            Fluxo.DispositivoDesconectado(Fluxo.Controlador);
+            Assert.Equal("DESCONECTADO", conectar.Text);
+            Ui.Clicar(principal, "CONECTAR_DISPOSITIVO");
+            Ui.Esperar(() => conectar.Text == "CONECTADO" && enviados.Items.Count > antes);
+            Ui.Calmo();
+
             Ui.Campo<TextBox>(principal, "textBoxSerial").Text = "";
             Ui.Clicar(principal, "buttonLerSerial");
             Ui.Esperar(() => Ui.Campo<TextBox>(principal, "textBoxSerial").Text == "ESL150001");

@@ -101,7 +101,7 @@ namespace ServiceSolaris {
         //ENFILEIRA DADOS
         public static void EnviarComando(byte[] comando) {
             if (conectado)
-                listaComandoEnviar.Add(comando);
+                lock (listaComandoEnviar) listaComandoEnviar.Add(comando);
             if (thread == null) {
                 thread = new Thread(Enviar);
                 thread.Start();
@@ -110,7 +110,7 @@ namespace ServiceSolaris {
 
         //ENFILEIRA DADO ASSINCRONAMENTE
         public static async System.Threading.Tasks.Task<byte[]> EnviarAsync(byte[] comando) {
-            listaComandoEnviar.Add(comando);
+            lock (listaComandoEnviar) listaComandoEnviar.Add(comando);
             listaComandosEnviarAsync.Add(comando);
             int indice = listaComandosEnviarAsync.Count - 1;
             if (thread == null) {
@@ -136,7 +136,7 @@ namespace ServiceSolaris {
                     continue;
                 while (!haDados && stopWatch.ElapsedMilliseconds <= timeout) {
                     if (!conectado) {
-                        listaComandoEnviar.Clear();
+                        lock (listaComandoEnviar) listaComandoEnviar.Clear();
                         return;
                     }
                     Thread.Sleep(5);
@@ -144,14 +144,14 @@ namespace ServiceSolaris {
                 stopWatch.Stop();
                 if (stopWatch.ElapsedMilliseconds >= timeout && !modoOffline && !pause)
                     throw new TimeoutException("Runtime de leitura do PIC.");
-                listaComandoEnviar.RemoveAt(0);
+                lock (listaComandoEnviar) listaComandoEnviar.RemoveAt(0);
             }
             thread = null;
         }
 
         public static void ResetarFila() {
             indiceRecebido = -1;
-            listaComandoEnviar.Clear();
+            lock (listaComandoEnviar) listaComandoEnviar.Clear();
             listaComandosEnviarAsync.Clear();
         }
 
@@ -174,7 +174,7 @@ namespace ServiceSolaris {
                 OnDesconectou();
                 conectado = false;
                 haDados = false;
-                listaComandoEnviar.Clear();
+                lock (listaComandoEnviar) listaComandoEnviar.Clear();
             }
         }
 
