@@ -57,7 +57,12 @@ namespace AForge.Controls
                     BeginInvoke((MethodInvoker)delegate
                     {
                         if (AutoSizeControl)
+                        {
+                            // sized to the frame, the player stays centred in its parent
                             Size = new Size(imagem.Width + 2, imagem.Height + 2);
+                            if (Parent != null)
+                                Location = new Point((Parent.ClientSize.Width - Width) / 2, (Parent.ClientSize.Height - Height) / 2);
+                        }
                         Invalidate();
                     });
             }

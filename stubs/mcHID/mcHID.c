@@ -5,7 +5,7 @@
  * The library posts its WM_HID_EVENT messages to the window given to Connect through Mono's
  * System.Windows.Forms.XplatUI.PostMessage, reached with the Mono embedding API.
  * The device answers as shared/device.md describes, from the program's own code: a bowl whose
- * position is the sum of the P moves since the last H, a patient fixating the centre (300, 300)
+ * position is the sum of the P moves since the last H, a patient fixating the centre (300, 320)
  * who misses what falls within 4 degrees (20 steps) of the blind spots (+-15, -1.5 degrees, at
  * 5 steps a degree) and second-stage stimuli below PWM 100, sensors at the code's default offsets
  * plus a fixed mounting error, and a serial number kept in the file Solaris-serial.txt in the
@@ -30,7 +30,7 @@ static unsigned char resposta[TAMANHO];
 static int respondeu;
 static int posX, posY;
 
-static const int centroX = 300, centroY = 300;
+static const int centroX = 300, centroY = 320;
 static const int erroX = 2, erroY = 3;
 /* sensors, in the order of the 'p' answer's bytes 2..6: right, left, down, up, centre */
 static const char letras[5] = { 'R', 'L', 'D', 'U', 'C' };

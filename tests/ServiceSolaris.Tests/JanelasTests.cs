@@ -64,15 +64,19 @@ public class JanelasTests
             dispositivos.SelectedIndex = 0;
             var resolucoes = Ui.Campo<ComboBox>(principal, "videoResolutionsCombo");
             Assert.Equal(new[] { "640 x 480", "320 x 240" }, resolucoes.Items.Cast<string>());
-            resolucoes.SelectedIndex = 1;
+            resolucoes.SelectedIndex = 0;
 
             Ui.Clicar(principal, "connectButton");
-            Bitmap quadro = ProximoQuadro(Ui.Campo<VideoSourcePlayer>(principal, "videoSourcePlayer1"));
-            Assert.Equal(new Size(320, 240), quadro.Size);
-            Assert.Equal(Color.Yellow.ToArgb(), quadro.GetPixel(160 + 40, 120).ToArgb());
+            var player = Ui.Campo<VideoSourcePlayer>(principal, "videoSourcePlayer1");
+            Bitmap quadro = ProximoQuadro(player);
+            Assert.Equal(new Size(640, 480), quadro.Size);
+            Assert.Equal(Color.Yellow.ToArgb(), quadro.GetPixel(320 + 40, 240).ToArgb());
+            // do tamanho do quadro, o player fica no meio do painel: a cruz no centro do painel
+            Ui.Esperar(() => player.Width == 642 && Math.Abs(2 * player.Left + player.Width - player.Parent.ClientSize.Width) <= 1
+                && Math.Abs(2 * player.Top + player.Height - player.Parent.ClientSize.Height) <= 1);
 
             Ui.Clicar(principal, "button8");
-            Ui.Esperar(() => Ui.Mensagens.Any(m => m.Contains("320 x 240")));
+            Ui.Esperar(() => Ui.Mensagens.Any(m => m.Contains("640 x 480")));
 
             Ui.Clicar(principal, "disconnectButton");
             Assert.False(Ui.Campo<Camera>(principal, "cam").VideoDevice.IsRunning);

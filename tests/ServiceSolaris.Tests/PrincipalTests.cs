@@ -79,22 +79,22 @@ public class PrincipalTests
         {
             Abrir();
             Clicar("button12");
-            Posicao("0000", "0000", "-0300", "-0300");
+            Posicao("0000", "0000", "-0300", "-0320");
             Campo<TextBox>("textBoxMapPosX").Text = "350";
             Campo<TextBox>("textBoxMapPosY").Text = "320";
             Clicar("button11");
-            Posicao("0350", "0320", "0050", "0020");
+            Posicao("0350", "0320", "0050", "0000");
             Campo<TextBox>("textBoxMapRes").Text = "10";
             Clicar("buttonMapRightUp");
-            Posicao("0360", "0330", "0060", "0030");
+            Posicao("0360", "0330", "0060", "0010");
             Ui.Tecla(principal, Keys.NumPad1);
-            Posicao("0350", "0320", "0050", "0020");
+            Posicao("0350", "0320", "0050", "0000");
             Campo<TextBox>("tBCoordenadaX").Text = "-20";
             Campo<TextBox>("tBCoordenadaY").Text = "10";
             Clicar("button3");
-            Posicao("0280", "0310", "-0020", "0010");
+            Posicao("0280", "0330", "-0020", "0010");
             Clicar("button16");
-            Posicao("0300", "0300", "0000", "0000");
+            Posicao("0300", "0320", "0000", "0000");
             Assert.Contains(Campo<ListBox>("Mesages_USB_Enviados").Items.Cast<string>(), m => m.StartsWith("P+0020-0010"));
         });
     }
@@ -108,11 +108,11 @@ public class PrincipalTests
             Campo<TextBox>("tBCoordenadaX").Text = "10";
             Campo<TextBox>("tBCoordenadaY").Text = "-5";
             Clicar("button3");
-            Posicao("0310", "0295", "0010", "-0005");
+            Posicao("0310", "0315", "0010", "-0005");
             Clicar("buttonGravarCentro");
-            Assert.Equal(new[] { "310", "295" }, new[] { Ini("X0F"), Ini("Y0F") });
+            Assert.Equal(new[] { "310", "315" }, new[] { Ini("X0F"), Ini("Y0F") });
             Clicar("buttonPosicionaCentro");
-            Posicao("0310", "0295", "0000", "0000");
+            Posicao("0310", "0315", "0000", "0000");
 
             Campo<RadioButton>("rBModo_Half").Checked = true;
             Assert.Equal("1600", Campo<TextBox>("tBPos_Limite_Motor_X").Text);
@@ -140,6 +140,11 @@ public class PrincipalTests
             Clicar("button1");
             Ui.Esperar(() => Campo<TextBox>("tBSRCX").Text == "452");
             Assert.Equal("118", Campo<TextBox>("tBSRCY").Text);
+            // o sensor de baixo, achado pelo Procura SD, fica dentro da cúpula: SD vai até ele e o lê aceso
+            Clicar("button5");
+            Ui.Esperar(() => Campo<TextBox>("tBSDCY").Text == "-302");
+            Ui.Mouse(principal, "button_SDown", "MouseDown", MouseButtons.Left);
+            Ui.Esperar(() => Campo<Button>("button_SDown").BackColor == System.Drawing.Color.LimeGreen);
             Clicar("bTGravar_Ini");
             Assert.Equal(new[] { "452", "118", "0" }, new[] { Ini("Sensor_RightCXF"), Ini("Sensor_RightCYF"), Ini("Sensor_LeftCXF") });
 
