@@ -74,7 +74,8 @@ namespace ServiceSolaris
             await PlotarXY(new Coordenada(x, y));
         }
         
-        public static async Task TestaEstimuloXY(Coordenada posicao, double intensidade)
+        // Devolve a resposta do joystick a este estímulo (a última lida, se não houve resposta)
+        public static async Task<int> TestaEstimuloXY(Coordenada posicao, double intensidade)
         {
             int pX = 0;
             int pY = 0;
@@ -100,7 +101,9 @@ namespace ServiceSolaris
                 Estimulo.Atenuacao = intensidade;
                 byte[] enviar = CriarByteEnviar(posicaoFinal);
                 enviar[17] = 0x31;
-                await Fluxo.EnviarAsync(enviar);
+                byte[] resposta = await Fluxo.EnviarAsync(enviar);
+                if (resposta != null)
+                    return resposta[17] - 48;
             }
             catch (TimeoutException e)
             {
@@ -110,6 +113,7 @@ namespace ServiceSolaris
             {
                 MessageBox.Show(e.Message, "Erro ao posicionar [Sistema de Projeção]", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
+            return Fluxo.StatusJoystick;
         }
 
         public static async Task<int> TestaEstimuloRCFix(Coordenada coord, double intensidade)
@@ -117,9 +121,7 @@ namespace ServiceSolaris
             int x = coord.X + centroFix.X;
             int y = coord.Y + centroFix.Y;
 
-            await TestaEstimuloXY(new Coordenada(x, y), intensidade);
-
-            return Fluxo.StatusJoystick;
+            return await TestaEstimuloXY(new Coordenada(x, y), intensidade);
         }
 
         private static byte[] CriarByteEnviar(Coordenada coord)
@@ -181,7 +183,7 @@ namespace ServiceSolaris
             Array.Copy(coord.BX, 0, comando1, 2, coord.BX.Length);
 
             Array.Copy(new byte[] { 0x00, 0x65 }, 0, comando2, 0, 2);
-            Array.Copy(coord.BX, 0, comando2, 2, coord.BX.Length);
+            Array.Copy(coord.BY, 0, comando2, 2, coord.BY.Length);
 
             Fluxo.EnviarComando(comando1);
             Fluxo.EnviarComando(comando2);

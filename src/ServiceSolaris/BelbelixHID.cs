@@ -179,7 +179,7 @@ namespace ServiceSolaris
                 {
                     byte[] LST_VERIFY = new byte[LST_SND.Length - 1];
                     byte[] TO_VERIFY = new byte[LST_SND.Length - 1];
-                    Array.Copy(pData, LST_VERIFY, pData.Length);
+                    Array.Copy(pData, LST_VERIFY, LST_VERIFY.Length);
                     Array.Copy(LST_SND, TO_VERIFY, LST_SND.Length - 1);
                     if (LST_VERIFY.SequenceEqual(TO_VERIFY))
                         return 1;

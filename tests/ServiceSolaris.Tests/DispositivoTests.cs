@@ -151,6 +151,22 @@ public class DispositivoTests
                 Assert.Equal("1.0.5.0", Aguardar(Hardware.LerFirmware()));
                 lock (eventos)
                     Assert.Equal(new[] { "Ei", "Li", "ES", "LS", "EQ", "LQ", "EV", "LV" }, eventos);
+
+                // um bipe do console (síncrono) e dois pedidos assíncronos juntos: cada um recebe a sua resposta
+                Fluxo.EnviarComando(Encoding.ASCII.GetBytes("\0b0050"));
+                var firmware = Hardware.LerFirmware();
+                var serial = Hardware.LerNroSerie();
+                Assert.Equal("1.0.5.0", Aguardar(firmware));
+                Assert.Equal("ESL150002", Aguardar(serial));
+
+                // a velocidade vai para os dois motores: X com +, Y com -
+                var escritos = new List<string>();
+                EventByte copiar = dados => escritos.Add(Encoding.ASCII.GetString(dados, 1, dados.Length - 1));
+                Fluxo.Escreveu += copiar;
+                SistemaProjecao.SetVelocidadeMotores(5);
+                Ui.Calmo();
+                Fluxo.Escreveu -= copiar;
+                Assert.Equal(new[] { "e+0005", "e-0005" }, escritos);
             }
             finally
             {

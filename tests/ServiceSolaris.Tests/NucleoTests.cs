@@ -35,6 +35,17 @@ public class ComandoDoDispositivoTests
         Estimulo.Atenuacao = 32;
         Assert.Equal("-0080", Encoding.ASCII.GetString(Estimulo.AtenuacaoPWM));
     }
+
+    [Fact]
+    public void Verify_RespostaDoPConfereOEcoSemOByteDoJoystick()
+    {
+        BelbelixHID.LST_SND = Encoding.ASCII.GetBytes("\0P+0010-0020+01001");
+        byte[] resposta = new byte[25];
+        Encoding.ASCII.GetBytes("\0P+0010-0020+01002").CopyTo(resposta, 0);
+        Assert.Equal(1, BelbelixHID.Verify(resposta));
+        resposta[5] = (byte)'9';
+        Assert.Equal(0, BelbelixHID.Verify(resposta));
+    }
 }
 
 public class IniTests : IDisposable
@@ -93,11 +104,13 @@ public class IniTests : IDisposable
     }
 
     [Fact]
-    public void Sensores_CoordenadaComZeroNoIniUsaOPadraoDoCodigo()
+    public void Sensores_CoordenadaDoIniComXZeroValeSoZeroEZeroUsaOPadraoDoCodigo()
     {
+        Parametros.UpdateIni("Sensor_LeftCXF", "0");
+        Parametros.UpdateIni("Sensor_LeftCYF", "0");
         Sensor.CarregaSensorIni('f');
-        Assert.Equal(new[] { -300, 115 }, new[] { Sensor.Left.X, Sensor.Left.Y });
-        Assert.Equal(new[] { 0, -300 }, new[] { Sensor.Down.X, Sensor.Down.Y });
+        Assert.Equal(new[] { -400, 115 }, new[] { Sensor.Left.X, Sensor.Left.Y });
+        Assert.Equal(new[] { 0, -305 }, new[] { Sensor.Down.X, Sensor.Down.Y });
     }
 }
 

@@ -100,59 +100,89 @@ namespace ServiceSolaris {
         #region Métodos
         //ENFILEIRA DADOS
         public static void EnviarComando(byte[] comando) {
-            if (conectado)
-                lock (listaComandoEnviar) listaComandoEnviar.Add(comando);
-            if (thread == null) {
-                thread = new Thread(Enviar);
-                thread.Start();
+            lock (listaComandoEnviar) {
+                if (conectado)
+                    listaComandoEnviar.Add(comando);
+                if (thread == null) {
+                    thread = new Thread(Enviar);
+                    thread.Start();
+                }
             }
         }
 
         //ENFILEIRA DADO ASSINCRONAMENTE
+        //DEVOLVE A RESPOSTA DESTE COMANDO (GUARDADA PELA THREAD DE ENVIO NO SEU ÍNDICE),
+        //NULL SE O DISPOSITIVO NÃO ESTÁ CONECTADO, TIMEOUTEXCEPTION SE ELE NÃO RESPONDEU
         public static async System.Threading.Tasks.Task<byte[]> EnviarAsync(byte[] comando) {
-            lock (listaComandoEnviar) listaComandoEnviar.Add(comando);
-            listaComandosEnviarAsync.Add(comando);
-            int indice = listaComandosEnviarAsync.Count - 1;
-            if (thread == null) {
-                thread = new Thread(Enviar);
-                thread.Start();
+            int indice;
+            lock (listaComandoEnviar) {
+                listaComandoEnviar.Add(comando);
+                listaComandosEnviarAsync.Add(comando);
+                indice = listaComandosEnviarAsync.Count - 1;
+                if (thread == null) {
+                    thread = new Thread(Enviar);
+                    thread.Start();
+                }
             }
-            while (indice != indiceRecebido && conectado) {
+            while (indice > indiceRecebido && conectado) {
                 await System.Threading.Tasks.Task.Delay(10);
             }
-            return ultimoComandoRcb;
+            lock (listaComandoEnviar) {
+                if (indice > indiceRecebido)
+                    return null;
+                if (listaComandosEnviarAsync[indice] == null)
+                    throw new TimeoutException("Runtime de leitura do PIC.");
+                return listaComandosEnviarAsync[indice];
+            }
         }
 
         //ENVIA DADOS SÓ QUANDO A FLAG TÁ LIBERADA, A FLAG É LIBERADA PELO EVENTO DE LEITURA
         private static void Enviar() {
             int timeout = 60000;
-            while (listaComandoEnviar.Count > 0) {
+            while (true) {
+                byte[] comando;
+                lock (listaComandoEnviar) {
+                    if (listaComandoEnviar.Count == 0) {
+                        thread = null;
+                        return;
+                    }
+                    comando = listaComandoEnviar[0];
+                }
                 Stopwatch stopWatch = new Stopwatch();
                 stopWatch.Start();
                 haDados = false;
-                if (listaComandoEnviar[0] != null)
-                    EscreverDados(listaComandoEnviar[0]);
+                if (comando != null)
+                    EscreverDados(comando);
                 else
                     continue;
                 while (!haDados && stopWatch.ElapsedMilliseconds <= timeout) {
                     if (!conectado) {
-                        lock (listaComandoEnviar) listaComandoEnviar.Clear();
+                        lock (listaComandoEnviar) {
+                            listaComandoEnviar.Clear();
+                            thread = null;
+                        }
                         return;
                     }
                     Thread.Sleep(5);
                 }
                 stopWatch.Stop();
-                if (stopWatch.ElapsedMilliseconds >= timeout && !modoOffline && !pause)
-                    throw new TimeoutException("Runtime de leitura do PIC.");
-                lock (listaComandoEnviar) listaComandoEnviar.RemoveAt(0);
+                bool expirou = stopWatch.ElapsedMilliseconds >= timeout && !modoOffline && !pause;
+                lock (listaComandoEnviar) {
+                    //SÓ A RESPOSTA DE UM COMANDO ASSÍNCRONO (O PRÓXIMO A RESPONDER) AVANÇA O ÍNDICE RECEBIDO
+                    if (indiceRecebido + 1 < listaComandosEnviarAsync.Count && listaComandosEnviarAsync[indiceRecebido + 1] == comando)
+                        listaComandosEnviarAsync[++indiceRecebido] = expirou ? null : ultimoComandoRcb;
+                    if (listaComandoEnviar.Count > 0 && listaComandoEnviar[0] == comando)
+                        listaComandoEnviar.RemoveAt(0);
+                }
             }
-            thread = null;
         }
 
         public static void ResetarFila() {
-            indiceRecebido = -1;
-            lock (listaComandoEnviar) listaComandoEnviar.Clear();
-            listaComandosEnviarAsync.Clear();
+            lock (listaComandoEnviar) {
+                indiceRecebido = -1;
+                listaComandoEnviar.Clear();
+                listaComandosEnviarAsync.Clear();
+            }
         }
 
         //VERIFICA SE O DISPOSITIVO DE VID E PID ESPECIFICADO É CONECTADO
@@ -160,11 +190,14 @@ namespace ServiceSolaris {
             if ((BelbelixHID.GetVendorID(handle) == 0x1771 && BelbelixHID.GetProductID(handle) == 0x07D0)) {
                 OnConectou();
                 controlador = handle;
-                thread = new Thread(Enviar);
-                thread.Start();
                 BelbelixHID.SetReadNotify(controlador, true);
                 conectado = true;
                 modoOffline = false;
+                lock (listaComandoEnviar)
+                    if (thread == null) {
+                        thread = new Thread(Enviar);
+                        thread.Start();
+                    }
             }
         }
 
@@ -202,7 +235,6 @@ namespace ServiceSolaris {
                 case 80:
                 haDados = true;
                 respostaJoystick = true;
-                indiceRecebido++;
                 statusJoystick = Convert.ToInt16(System.Text.Encoding.UTF8.GetString(resposta)[resposta.Length - 8]) - 48;
                 switch (statusJoystick) {
                     case 3:
@@ -219,27 +251,21 @@ namespace ServiceSolaris {
                 }
                 break;
                 case 112:
-                indiceRecebido++;
                 haDados = true;
                 break;
                 case 72: //H
-                indiceRecebido++;
                 haDados = true;
                 break;
                 case 78: //N
-                indiceRecebido++;
                 haDados = true;
                 break;
                 case 86: //V
-                indiceRecebido++;
                 haDados = true;
                 break;
                 case 102: //f
-                indiceRecebido++;
                 haDados = true;
                 break;
                 case 98: //b
-                indiceRecebido++;
                 haDados = true;
                 break;
             }

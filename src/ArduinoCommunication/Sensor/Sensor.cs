@@ -123,8 +123,7 @@ namespace ServiceSolaris
 
         private static async Task<byte[]> EnviaComandoLer() {
             await Task.Delay(100);
-            await Fluxo.EnviarAsync(comandoLer);
-            return Fluxo.UltimoComandoRcb;
+            return await Fluxo.EnviarAsync(comandoLer);
         }
 
         public static async Task LerSensorLeft() {
@@ -143,7 +142,7 @@ namespace ServiceSolaris
                 await LerSensores();
             }
             catch(TimeoutException) {
-                LeuLeft(false);
+                LeuRight(false);
             }
         }
 
@@ -209,6 +208,7 @@ namespace ServiceSolaris
             }
             else if (retorno[13] == 0x4E) {
                 sensorLeft.Coordenada = new Coordenada(sensorLeft.Coordenada.X, sensorLeft.Coordenada.Y);
+                await SistemaProjecao.ResetarMotores();
                 throw new NullReferenceException("Não foi possível localizar o sensor LEFT");
             }
             await SistemaProjecao.ResetarMotores();
@@ -239,6 +239,7 @@ namespace ServiceSolaris
             }
             else if (retorno[13] == 0x4E) {
                 sensorRight.Coordenada = new Coordenada(sensorRight.Coordenada.X, sensorRight.Coordenada.Y);
+                await SistemaProjecao.ResetarMotores();
                 throw new NullReferenceException("Não foi possível localizar o sensor RIGHT");
             }
             await SistemaProjecao.ResetarMotores();
@@ -270,6 +271,7 @@ namespace ServiceSolaris
             }
             else if (retorno[13] == 0x4E) {
                 sensorUP.Coordenada = new Coordenada(sensorUP.Coordenada.X, sensorUP.Coordenada.Y);
+                await SistemaProjecao.ResetarMotores();
                 throw new NullReferenceException("Não foi possível localizar o sensor UP");
             }
             await SistemaProjecao.ResetarMotores();
@@ -300,6 +302,7 @@ namespace ServiceSolaris
             }
             else if (retorno[13] == 0x4E) {
                 sensorDown.Coordenada = new Coordenada(sensorDown.Coordenada.X, sensorDown.Coordenada.Y);
+                await SistemaProjecao.ResetarMotores();
                 throw new NullReferenceException("Não foi possível localizar o sensor DOWN");
             }
             await SistemaProjecao.ResetarMotores();
@@ -330,6 +333,7 @@ namespace ServiceSolaris
             }
             else if (retorno[13] == 0x4E) {
                 sensorCenter.Coordenada = new Coordenada(sensorCenter.Coordenada.X, sensorCenter.Coordenada.Y);
+                await SistemaProjecao.ResetarMotores();
                 throw new NullReferenceException("Não foi possível localizar o sensor CENTER");
             }
             await SistemaProjecao.ResetarMotores();
@@ -378,7 +382,7 @@ namespace ServiceSolaris
         /// <param name="coord">Leitura das coordenadas presente do .ini</param>
         /// <returns>True se as coordenadas não forem nulas, false se caso contrário</returns>
         private static bool VerificaCoordSensor(Coordenada coord) {
-            if (coord.X != 0 && coord.Y != 0)
+            if (coord.X != 0 || coord.Y != 0)
                 return true;
             return false;
         }

@@ -31,7 +31,7 @@ namespace ServiceSolaris
         static Estagios estagioAtual;
 
         static int tempoExposicaoEstimulo = 200;
-        static int tempoEsperaResposta = tempoRespostaMax;
+        static int tempoEsperaResposta = 2000; // o máximo inicial (tempoRespostaMax)
         const int AJUSTE_TEMPO = 5;
 
         static uint mudancaEstagio = 22;
@@ -655,8 +655,7 @@ namespace ServiceSolaris
         {
             try
             {
-                await Fluxo.EnviarAsync(new byte[] { 0x00, (byte)'?', (byte)'L' });
-                var comando = Fluxo.UltimoComandoRcb;
+                var comando = await Fluxo.EnviarAsync(new byte[] { 0x00, (byte)'?', (byte)'L' });
 
                 pwmBranco = Convert.ToInt32(Encoding.UTF8.GetString(comando, 3, 3));
                 AlterouPWMBranco(pwmBranco);
@@ -679,8 +678,7 @@ namespace ServiceSolaris
         {
             try
             {
-                await Fluxo.EnviarAsync(new byte[] { 0x00, (byte)'?', (byte)'T' });
-                var comando = Fluxo.UltimoComandoRcb;
+                var comando = await Fluxo.EnviarAsync(new byte[] { 0x00, (byte)'?', (byte)'T' });
 
                 pwmtamI = Convert.ToInt32(Encoding.UTF8.GetString(comando, 3, 3));
                 AlterouPWMTI(pwmtamI);
@@ -714,15 +712,15 @@ namespace ServiceSolaris
             pwmVerde = Convert.ToInt32(Parametros.SearchValue("PWM_Cor_Verde"));
             pwmVermelho = Convert.ToInt32(Parametros.SearchValue("PWM_Cor_Vermelho"));
 
-            Estimulo.OnAlterouPWMTamI.Invoke(Estimulo.pwmtamI);
-            Estimulo.OnAlterouPWMTamII.Invoke(Estimulo.pwmtamII);
-            Estimulo.OnAlterouPWMTamIII.Invoke(Estimulo.pwmtamIII);
-            Estimulo.OnAlterouPWMTamIV.Invoke(Estimulo.pwmtamIV);
-            Estimulo.OnAlterouPWMTamV.Invoke(Estimulo.pwmtamV);
-            Estimulo.OnAlterouPWMAzul.Invoke(Estimulo.pwmAzul);
-            Estimulo.OnAlterouPWMBranco.Invoke(Estimulo.pwmBranco);
-            Estimulo.OnAlterouPWMVerde.Invoke(Estimulo.pwmVerde);
-            Estimulo.OnAlterouPWMVermelho.Invoke(Estimulo.pwmVermelho);
+            AlterouPWMTI(Estimulo.pwmtamI);
+            AlterouPWMTII(Estimulo.pwmtamII);
+            AlterouPWMTIII(Estimulo.pwmtamIII);
+            AlterouPWMTIV(Estimulo.pwmtamIV);
+            AlterouPWMTV(Estimulo.pwmtamV);
+            AlterouPWMAzul(Estimulo.pwmAzul);
+            AlterouPWMBranco(Estimulo.pwmBranco);
+            AlterouPWMVerde(Estimulo.pwmVerde);
+            AlterouPWMVermelho(Estimulo.pwmVermelho);
         }
 
         public async static void GravarPWMIni()
