@@ -129,8 +129,8 @@ namespace ServiceSolaris
                 AlterarModoExame(PREPARAEXAME);
                 cronometroExame.Stop();
                 labelTempoExame.Text = "0";
+                finalizado = true;
             }
-            finalizado = true;
         }
 
         private void programa_OnAtualizouMapa(Image mapa)

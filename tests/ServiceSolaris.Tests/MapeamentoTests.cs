@@ -79,6 +79,21 @@ public class MapeamentoTests
             Assert.Equal("0,-1,9,-6,44", File.ReadLines(mapa.Arquivo).First());
             Assert.Equal("1", Ui.Campo<TextBox>(mapeamento, "textBoxIndice").Text);
             Assert.Equal("5,45", Posicao(mapeamento));
+
+            // depois do Plotar aleatório a lista segue a nova ordem: grava-se o ponto clicado
+            Ui.Clicar(mapeamento, "buttonPlotarRandom");
+            Ui.Clicar(mapeamento, "buttonParar");
+            Ui.Calmo();
+            var pontos = mapa.Pontos;
+            int i = Enumerable.Range(0, pontos.Length).First(k => pontos[k].Indice > 1 && pontos[k].Indice != k);
+            Ui.Mouse(mapeamento, "pictureBoxMapa", "MouseClick", MouseButtons.Left, pontos[i].LocX, pontos[i].LocY);
+            Assert.Equal(pontos[i].Indice.ToString(), Ui.Campo<TextBox>(mapeamento, "textBoxIndice").Text);
+            Ui.Calmo();
+            Ui.Campo<TextBox>(mapeamento, "textBoxX").Text = "7";
+            Ui.Campo<TextBox>(mapeamento, "textBoxY").Text = "8";
+            Ui.Clicar(mapeamento, "buttonGravar");
+            Assert.Contains(string.Join(",", pontos[i].Indice, pontos[i].Teta, pontos[i].Fi, 7, 8), File.ReadLines(mapa.Arquivo));
+            Assert.Equal(new[] { 7, 8 }, new[] { mapa.Pontos[i].X, mapa.Pontos[i].Y });
         });
     }
 

@@ -64,6 +64,15 @@ public class SimuladorTests
             Assert.InRange(exame.CentroMassa.Y, -15, 0);
             Assert.Equal(0u, exame.PerdaFixacao[0]);
             Assert.True(exame.PerdaFixacao[1] > 0);
+
+            // olhando 10° acima, o paciente vê toda a mancha cega: "Não" para o exame, que não oferece mais retestes
+            var simulador = (SimuladorExame)Application.OpenForms["SimuladorExame"];
+            SistemaProjecao.CentroFix = new Coordenada(SistemaProjecao.CentroFix.X, SistemaProjecao.CentroFix.Y + 50);
+            Ui.Respostas.Enqueue(DialogResult.No);
+            var parado = Examinar(simulador, "TWO ZONE", "CENTRAL 30", true);
+            Assert.Contains(Ui.Mensagens, m => m.Contains("Não foi encontrado a mancha cega"));
+            Ui.Mouse(simulador, "pictureBoxMapa", "MouseDown", MouseButtons.Left, parado.Programa.Pontos[0].LocX, parado.Programa.Pontos[0].LocY);
+            Assert.DoesNotContain(Ui.Mensagens, m => m.Contains("retestar"));
         });
     }
 
@@ -166,6 +175,28 @@ public class SimuladorTests
             var exame = new TwoZone(new Macula(new System.Drawing.Size(460, 460)), Oculus.Direito, 40);
             // o paciente vê até 32 dB; a busca binária para com 2 dB de largura e trunca
             Assert.InRange(DispositivoTests.Aguardar(exame.TestarLimiarFoveal()), 31, 32);
+            // a fóvea sobre a mancha cega: nem com o estímulo mais forte ele vê, e a busca para em 0
+            SistemaProjecao.CentroFix = new Coordenada(SistemaProjecao.CentroFix.X - 75, SistemaProjecao.CentroFix.Y);
+            Assert.Equal(0, DispositivoTests.Aguardar(exame.TestarLimiarFoveal()));
+        });
+    }
+
+    [Fact]
+    public void FalsoNegativo_SoTestaPontosEncontrados()
+    {
+        Ui.Rodar(() =>
+        {
+            JanelasTests.AbrirPrincipal();
+            var exame = new TwoZone(new ManchaCega(Oculus.Direito, new System.Drawing.Size(460, 460)), Oculus.Direito, 40);
+            for (int i = 0; i < exame.Programa.QtdePontos; i++)
+            {
+                exame.Programa.Pontos[i].Status = 3;
+                exame.Programa.Pontos[i].Limiar = 25;
+            }
+            exame.DesenharMapa();
+            var testar = typeof(Exame).GetMethod("TestaFalsoNegativo", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+            DispositivoTests.Aguardar(((System.Threading.Tasks.Task)testar.Invoke(exame, null)).ContinueWith(t => 0));
+            Assert.Equal(new uint[] { 0, 0 }, exame.FalsoNegativos);
         });
     }
 }

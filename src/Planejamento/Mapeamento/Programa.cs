@@ -150,14 +150,15 @@ namespace ServiceSolaris.Mapeamento
             {
                 if (linhas[i].Split(',')[0] == indice.ToString())
                 {
-                    this.pontos[indice].X = x;
-                    this.pontos[indice].Y = y;
+                    int posicao = BuscaIndice(indice);
+                    this.pontos[posicao].X = x;
+                    this.pontos[posicao].Y = y;
 
                     string id = linhas[i].Split(',')[0];
                     string teta = linhas[i].Split(',')[1];
                     string fi = linhas[i].Split(',')[2];
 
-                    linhas[i] = id + "," + teta + "," + fi + "," + this.pontos[indice].X.ToString() + "," + this.pontos[indice].Y.ToString();
+                    linhas[i] = id + "," + teta + "," + fi + "," + this.pontos[posicao].X.ToString() + "," + this.pontos[posicao].Y.ToString();
                     break;
                 }
             }

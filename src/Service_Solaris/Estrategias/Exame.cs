@@ -145,7 +145,7 @@ namespace ServiceSolaris.Estrategias
             //buscar ponto encontrado
             List<Ponto> pontosEncontrados = new List<Ponto>();
             foreach (Ponto p in programa.Pontos)
-                if (p.Status == 1 || p.Limiar > 10)
+                if (p.Status == 1 && p.Limiar > 10)
                     pontosEncontrados.Add(p);
 
             if (pontosEncontrados.Count > 0)
@@ -254,7 +254,7 @@ namespace ServiceSolaris.Estrategias
             var limiar = (int)Math.Truncate((double)
                 ((limiteSuperior + limiteInferior) / 2));
 
-            while (await SistemaProjecao.TestaEstimuloRCFix(new Coordenada(0, -3), limiar) == 1)
+            while (limiar > 0 && await SistemaProjecao.TestaEstimuloRCFix(new Coordenada(0, -3), limiar) == 1)
                 limiar--;
 
             return limiar;

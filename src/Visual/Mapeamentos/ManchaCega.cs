@@ -156,8 +156,6 @@ namespace ServiceSolaris.Mapeamento
                     this.pontos[i].Status = 3;
                     temMC = true;
                 }
-                else if (resp == 3)
-                    temMC = false;
 
                 DesenharMapa();
             }

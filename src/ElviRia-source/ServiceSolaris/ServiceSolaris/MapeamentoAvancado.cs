@@ -62,9 +62,10 @@ namespace ServiceSolaris
             if (indice < estrategia.Programa.QtdePontos)
             {
                 textBoxIndice.Text = indice.ToString();
-                listBoxCoordenadas.SelectedIndex = indice;
+                int posicao = estrategia.Programa.BuscaIndice(indice);
+                listBoxCoordenadas.SelectedIndex = posicao;
 
-                await SistemaProjecao.TestaEstimuloRCFix(new Coordenada(estrategia.Programa.Pontos[indice].Coordenada.X, estrategia.Programa.Pontos[indice].Coordenada.Y), 0);
+                await SistemaProjecao.TestaEstimuloRCFix(new Coordenada(estrategia.Programa.Pontos[posicao].Coordenada.X, estrategia.Programa.Pontos[posicao].Coordenada.Y), 0);
             }
         }
 
@@ -172,7 +173,7 @@ namespace ServiceSolaris
 
                         tipMapa.Show(estrategia.Programa.Pontos[i].ToString(), pictureBoxMapa, mousex, mousey, 1800);
 
-                        listBoxCoordenadas.SelectedIndex = estrategia.Programa.Pontos[i].Indice;
+                        listBoxCoordenadas.SelectedIndex = i;
 
                         estrategia.Programa.Pontos[i].Status = 1;
 
@@ -203,7 +204,7 @@ namespace ServiceSolaris
         {
             stop = false;
 
-            if (estrategia.Programa != null)
+            if (estrategia != null && estrategia.Programa != null)
             {
                 estrategia.Programa.Pontos = estrategia.RandomizarPontos(estrategia.Programa.Pontos);
 
@@ -234,6 +235,8 @@ namespace ServiceSolaris
         private async void buttonPlotarSeq_Click(object sender, EventArgs e)
         {
             stop = false;
+            if (estrategia == null)
+                return;
 
             estrategia.Programa.Pontos = estrategia.ReordenaPontos(estrategia.Programa.Pontos);
 
@@ -407,9 +410,9 @@ namespace ServiceSolaris
 
         private void buttonMapLeftUp_MouseDown(object sender, MouseEventArgs e)
         {
-            int res = Convert.ToInt32(textBoxMapRes.Text);
             try
             {
+                int res = Convert.ToInt32(textBoxMapRes.Text);
                 switch (e.Button)
                 {
                     case System.Windows.Forms.MouseButtons.Left:
@@ -430,9 +433,9 @@ namespace ServiceSolaris
 
         private void buttonMapUp_MouseDown(object sender, MouseEventArgs e)
         {
-            int res = Convert.ToInt32(textBoxMapRes.Text);
             try
             {
+                int res = Convert.ToInt32(textBoxMapRes.Text);
                 switch (e.Button)
                 {
                     case System.Windows.Forms.MouseButtons.Left:
@@ -453,9 +456,9 @@ namespace ServiceSolaris
 
         private void buttonMapRightUp_MouseDown(object sender, MouseEventArgs e)
         {
-            int res = Convert.ToInt32(textBoxMapRes.Text);
             try
             {
+                int res = Convert.ToInt32(textBoxMapRes.Text);
                 switch (e.Button)
                 {
                     case System.Windows.Forms.MouseButtons.Left:
@@ -476,9 +479,9 @@ namespace ServiceSolaris
 
         private void buttonMapLeft_MouseDown(object sender, MouseEventArgs e)
         {
-            int res = Convert.ToInt32(textBoxMapRes.Text);
             try
             {
+                int res = Convert.ToInt32(textBoxMapRes.Text);
                 switch (e.Button)
                 {
                     case System.Windows.Forms.MouseButtons.Left:
@@ -499,9 +502,9 @@ namespace ServiceSolaris
 
         private void buttonMapRight_MouseDown(object sender, MouseEventArgs e)
         {
-            int res = Convert.ToInt32(textBoxMapRes.Text);
             try
             {
+                int res = Convert.ToInt32(textBoxMapRes.Text);
                 switch (e.Button)
                 {
                     case System.Windows.Forms.MouseButtons.Left:
@@ -522,9 +525,9 @@ namespace ServiceSolaris
 
         private void buttonLeftDown_MouseDown(object sender, MouseEventArgs e)
         {
-            int res = Convert.ToInt32(textBoxMapRes.Text);
             try
             {
+                int res = Convert.ToInt32(textBoxMapRes.Text);
                 switch (e.Button)
                 {
                     case System.Windows.Forms.MouseButtons.Left:
@@ -545,9 +548,9 @@ namespace ServiceSolaris
 
         private void buttonMapDown_MouseDown(object sender, MouseEventArgs e)
         {
-            int res = Convert.ToInt32(textBoxMapRes.Text);
             try
             {
+                int res = Convert.ToInt32(textBoxMapRes.Text);
                 switch (e.Button)
                 {
                     case System.Windows.Forms.MouseButtons.Left:
@@ -569,9 +572,9 @@ namespace ServiceSolaris
 
         private void buttonMapRightDown_MouseDown(object sender, MouseEventArgs e)
         {
-            int res = Convert.ToInt32(textBoxMapRes.Text);
             try
             {
+                int res = Convert.ToInt32(textBoxMapRes.Text);
                 switch (e.Button)
                 {
                     case System.Windows.Forms.MouseButtons.Left:
@@ -776,7 +779,7 @@ namespace ServiceSolaris
                     programa = new C10(pictureBoxMapa.Size);
                     break;
             }
-            estrategia = new TwoZone(programa, Mapeamento.Oculus.Direito, 20);
+            estrategia = new TwoZone(programa, prog == "MCE" || prog == "C24OS" ? Mapeamento.Oculus.Esquerdo : Mapeamento.Oculus.Direito, 20);
             comboBoxPrograma.Text = prog;
             pictureBoxMapa.Focus();
             foreach (Ponto p in programa.Pontos)
