@@ -36,6 +36,18 @@ namespace ServiceSolaris
             base.WndProc(ref m);
         }
 
+        // Ctrl+X numa caixa de texto com texto selecionado recorta o texto; fora dela é o atalho de Sair.
+        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        {
+            TextBoxBase caixa = Control.FromHandle(msg.HWnd) as TextBoxBase;
+            if (keyData == (Keys.Control | Keys.X) && caixa != null && caixa.SelectionLength > 0)
+            {
+                caixa.Cut();
+                return true;
+            }
+            return base.ProcessCmdKey(ref msg, keyData);
+        }
+
         private async void Fluxo_Conectou()
         {
             CONECTAR_DISPOSITIVO.Text = "CONECTADO";

@@ -266,7 +266,10 @@ namespace ServiceSolaris
                     break;
                 }
                 if (d == DialogResult.Cancel)
+                {
                     System.Windows.Forms.Application.Exit();
+                    return;
+                }
                 try { BelbelixHID.Connect(this.Handle); } catch (DllNotFoundException) { }
                 await Task.Delay(500);
             }
@@ -379,6 +382,7 @@ namespace ServiceSolaris
                 {
                     listBoxListaComandos.Items.Add(line);
                 }
+                leitor.Dispose();
             }
         }
 
@@ -390,6 +394,8 @@ namespace ServiceSolaris
                     foreach (string s in listBoxListaComandos.Items)
                     {
                         byte[] msg = Encoding.UTF8.GetBytes(s);
+                        if (msg.Length == 0)
+                            continue;
                         msg[0] = (byte)0;
                         Fluxo.EnviarComando(msg);
                     }
@@ -397,6 +403,8 @@ namespace ServiceSolaris
             else foreach (string s in listBoxListaComandos.Items)
                 {
                     byte[] msg = Encoding.UTF8.GetBytes(s);
+                    if (msg.Length == 0)
+                        continue;
                     msg[0] = (byte)0;
                     Fluxo.EnviarComando(msg);
                 }
@@ -420,7 +428,7 @@ namespace ServiceSolaris
             SistemaProjecao.SistemaMovimentou -= SistemaProjecao_SistemaMovimentou;
             Fluxo.DispositivoDesconectado(Fluxo.Controlador);
             if (cam != null && cam.VideoDevice != null) cam.StopCamera();
-            GitBrigde git = new GitBrigde((new DirectoryInfo(@"SolarisIniMap")).FullName);
+            using (GitBrigde git = new GitBrigde((new DirectoryInfo(@"SolarisIniMap")).FullName))
             if (Parametros.IniAlterado)
                 try
                 {
@@ -430,9 +438,6 @@ namespace ServiceSolaris
                 catch (Exception err)
                 {
                     MessageBox.Show("O git commit ou push não foi realizado.\nVerifique se o git está instalado e configurado corretamente.\nAs alteração NÃO foram perdidas.\n\nDetalhes:" + err.Message, "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                }
-                finally{
-                    git.Dispose();
                 }
         }
 
@@ -444,6 +449,8 @@ namespace ServiceSolaris
         private void buttonEnviaSimples_Click(object sender, EventArgs e)
         {
             byte[] msg = Encoding.UTF8.GetBytes(textboxComando.Text);
+            if (msg.Length == 0)
+                return;
             msg[0] = (byte)0;
             Fluxo.EnviarComando(msg);
         }

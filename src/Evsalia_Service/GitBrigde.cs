@@ -23,6 +23,7 @@ namespace ServiceSolaris
             Proc.StartInfo.Arguments = "pull";
             Proc.Start();
             Proc.WaitForExit();
+            Proc.Dispose();
         }
 
         public void Push()
@@ -33,6 +34,7 @@ namespace ServiceSolaris
             Proc.StartInfo.Arguments = "push";
             Proc.Start();
             Proc.WaitForExit();
+            Proc.Dispose();
         }
 
         public void Commit(string comentario)
@@ -44,6 +46,7 @@ namespace ServiceSolaris
             Proc.StartInfo.Arguments = "commit -am \"" + EscaparArgumento("GitBridge_" + comentario + "_" + Environment.UserName) + "\"";
             Proc.Start();
             Proc.WaitForExit();
+            Proc.Dispose();
         }
 
         public void Add()
@@ -53,6 +56,7 @@ namespace ServiceSolaris
             Proc.StartInfo.Arguments = "add .";
             Proc.Start();
             Proc.WaitForExit();
+            Proc.Dispose();
         }
 
         private static string EscaparArgumento(string texto)

@@ -52,6 +52,7 @@ namespace ServiceSolaris
 
         public void StartCamera()
         {
+            if (VideoDevice == null) throw new Exception("A camera não foi encontrada.");
             if (VideoDevice.IsRunning) throw new Exception("A camera já está sendo usada.");
             VideoDevice.Start();
         }
@@ -66,15 +67,19 @@ namespace ServiceSolaris
 
         public async void UpRegionCamera()
         {
+            bool parada = StatusMov == Movimment.Stoped;
             StatusMov = Movimment.GoingUp;
-            await ChangeRegionCamera();
+            if (parada)
+                await ChangeRegionCamera();
         }
 
 
         public async void DownRegionCamera()
         {
+            bool parada = StatusMov == Movimment.Stoped;
             StatusMov = Movimment.GoingDown;
-            await ChangeRegionCamera();
+            if (parada)
+                await ChangeRegionCamera();
         }
 
         public void StopMovimment()
@@ -127,7 +132,7 @@ namespace ServiceSolaris
             g.DrawEllipse(Pens.Yellow,new Rectangle(new Point(x - width, y - len), new Size(width * 2, len * 2)));
             g.DrawLine(Pens.Yellow, x - width, y, x + width, y);
             g.DrawLine(Pens.Yellow, x, y - len / 2, x, y + len / 2);
-            
+            g.Dispose();
         }
 
         public double Tracker(ref Bitmap image, int radiusColor)

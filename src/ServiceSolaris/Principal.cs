@@ -409,7 +409,10 @@ namespace ServiceSolaris
 
 		private void buttonGravarIniCamera_Click(object sender, EventArgs e)
 		{
-			Parametros.UpdateIni("Camera", cam.VideoDevice.Source.Split('#')[3]);
+			if (cam == null || cam.VideoDevice == null)
+				return;
+			string[] partes = cam.VideoDevice.Source.Split('#');
+			Parametros.UpdateIni("Camera", partes.Length > 3 ? partes[3] : cam.VideoDevice.Source);
 		}
 
 		private void button8_Click(object sender, EventArgs e)
@@ -443,7 +446,7 @@ namespace ServiceSolaris
 					await Sensor.LerSensores();
 				}
 			}
-			catch (TimeoutException ex)
+			catch (Exception ex) when (ex is TimeoutException || ex is FormatException)
 			{ MessageBox.Show(ex.Message, "Alerta [Principal]", MessageBoxButtons.OK, MessageBoxIcon.Warning); }
 			catch (NullReferenceException ex)
 			{ MessageBox.Show(ex.Message, "Altera [Sensor]", MessageBoxButtons.OK, MessageBoxIcon.Warning); }
@@ -470,7 +473,7 @@ namespace ServiceSolaris
 					await Sensor.LerSensores();
 				}
 			}
-			catch (TimeoutException ex)
+			catch (Exception ex) when (ex is TimeoutException || ex is FormatException)
 			{ MessageBox.Show(ex.Message, "Alerta [Principal]", MessageBoxButtons.OK, MessageBoxIcon.Warning); }
 			catch (NullReferenceException ex)
 			{ MessageBox.Show(ex.Message, "Altera [Sensor]", MessageBoxButtons.OK, MessageBoxIcon.Warning); }
@@ -497,7 +500,7 @@ namespace ServiceSolaris
 					await Sensor.LerSensores();
 				}
 			}
-			catch (TimeoutException ex)
+			catch (Exception ex) when (ex is TimeoutException || ex is FormatException)
 			{ MessageBox.Show(ex.Message, "Alerta [Principal]", MessageBoxButtons.OK, MessageBoxIcon.Warning); }
 			catch (NullReferenceException ex)
 			{ MessageBox.Show(ex.Message, "Altera [Sensor]", MessageBoxButtons.OK, MessageBoxIcon.Warning); }
@@ -524,7 +527,7 @@ namespace ServiceSolaris
 					await Sensor.LerSensores();
 				}
 			}
-			catch (TimeoutException ex)
+			catch (Exception ex) when (ex is TimeoutException || ex is FormatException)
 			{ MessageBox.Show(ex.Message, "Alerta [Principal]", MessageBoxButtons.OK, MessageBoxIcon.Warning); }
 			catch (NullReferenceException ex)
 			{ MessageBox.Show(ex.Message, "Altera [Sensor]", MessageBoxButtons.OK, MessageBoxIcon.Warning); }
@@ -551,7 +554,7 @@ namespace ServiceSolaris
 					await Sensor.LerSensores();
 				}
 			}
-			catch (TimeoutException ex)
+			catch (Exception ex) when (ex is TimeoutException || ex is FormatException)
 			{ MessageBox.Show(ex.Message, "Alerta [Principal]", MessageBoxButtons.OK, MessageBoxIcon.Warning); }
 			catch (NullReferenceException ex)
 			{ MessageBox.Show(ex.Message, "Altera [Sensor]", MessageBoxButtons.OK, MessageBoxIcon.Warning); }
@@ -575,7 +578,7 @@ namespace ServiceSolaris
 
 				this.label7.Text = "Procura sensor";
 			}
-			catch (TimeoutException ex)
+			catch (Exception ex) when (ex is TimeoutException || ex is FormatException)
 			{
 				MessageBox.Show(ex.Message, "Alerta [Principal]", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 				this.label7.Text = "Procura sensor";
@@ -601,7 +604,7 @@ namespace ServiceSolaris
 
 				this.label7.Text = "Procura sensor";
 			}
-			catch (TimeoutException ex)
+			catch (Exception ex) when (ex is TimeoutException || ex is FormatException)
 			{
 				MessageBox.Show(ex.Message, "Alerta [Principal]", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 				this.label7.Text = "Procura sensor";
@@ -627,7 +630,7 @@ namespace ServiceSolaris
 
 				this.label7.Text = "Procura sensor";
 			}
-			catch (TimeoutException ex)
+			catch (Exception ex) when (ex is TimeoutException || ex is FormatException)
 			{
 				MessageBox.Show(ex.Message, "Alerta [Principal]", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 				this.label7.Text = "Procura sensor";
@@ -653,7 +656,7 @@ namespace ServiceSolaris
 
 				this.label7.Text = "Procura sensor";
 			}
-			catch (TimeoutException ex)
+			catch (Exception ex) when (ex is TimeoutException || ex is FormatException)
 			{
 				MessageBox.Show(ex.Message, "Alerta [Principal]", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 				this.label7.Text = "Procura sensor";
@@ -679,7 +682,7 @@ namespace ServiceSolaris
 
 				this.label7.Text = "Procura sensor";
 			}
-			catch (TimeoutException ex)
+			catch (Exception ex) when (ex is TimeoutException || ex is FormatException)
 			{
 				MessageBox.Show(ex.Message, "Alerta [Principal]", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 				this.label7.Text = "Procura sensor";

@@ -221,6 +221,10 @@ public class PrincipalTests
         Ui.Rodar(() =>
         {
             Abrir();
+            // sem texto não há comando: nem o simples nem a linha vazia da lista
+            Campo<TextBox>("textboxComando").Text = "";
+            Clicar("buttonEnviaSimples");
+            Clicar("buttonAddListComandos");
             Campo<TextBox>("textboxComando").Text = "0X+1234";
             Clicar("buttonEnviaSimples");
             Enviou("X+1234");
@@ -282,6 +286,23 @@ public class PrincipalTests
         Ui.Rodar(() =>
         {
             Abrir();
+            // Ctrl+X com texto selecionado numa caixa recorta o texto; sem seleção é Sair
+            var caixa = Campo<TextBox>("textboxComando");
+            caixa.Text = "0X+1234";
+            caixa.SelectAll();
+            Func<bool> ctrlX = () =>
+            {
+                var tecla = new object[] { Message.Create(caixa.Handle, 0x100, (IntPtr)Keys.X, IntPtr.Zero), Keys.Control | Keys.X };
+                return (bool)typeof(Principal).GetMethod("ProcessCmdKey", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(principal, tecla);
+            };
+            Assert.True(ctrlX());
+            Assert.Equal("", caixa.Text);
+            Assert.DoesNotContain(Ui.Mensagens, m => m.StartsWith("Sair"));
+            Ui.Respostas.Enqueue(DialogResult.No);
+            ctrlX();
+            Assert.Contains(Ui.Mensagens, m => m.StartsWith("Sair"));
+            Assert.True(principal.Visible);
+
             Ui.Respostas.Enqueue(DialogResult.No);
             principal.Close();
             Assert.True(principal.Visible);

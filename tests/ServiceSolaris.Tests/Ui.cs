@@ -22,7 +22,7 @@ static class Ui
 
     public static void Preparar(params DialogResult[] respostas)
     {
-        // Fechar a janela principal deixa a pasta de trabalho em SolarisIniMap (GitBrigde).
+        // Cada teste parte da pasta de trabalho dos testes.
         Environment.CurrentDirectory = pastaDeTrabalho;
         // Como o início do README: SolarisIniMap é o clone do servidor de ini, com GIT definido.
         if (!System.IO.Directory.Exists("SolarisIniMap"))

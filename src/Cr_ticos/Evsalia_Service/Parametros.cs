@@ -31,7 +31,7 @@ namespace ServiceSolaris
 				while ((line = sr.ReadLine()) != null)
 				{
 					line = line.Trim();
-					if (line.Contains(data) && !line.StartsWith("#"))
+					if (line.StartsWith(data + "=") && !line.StartsWith("#"))
 					{
 						enc = true;
 						r = line.Remove(0, data.Length + 1).Trim();
@@ -51,23 +51,25 @@ namespace ServiceSolaris
             bool pass = false;
             try
             {
-                StreamReader objIniFile = new StreamReader(Parametros.pathFile);
-                while ((line = objIniFile.ReadLine()) != null)
+                using (StreamReader objIniFile = new StreamReader(Parametros.pathFile))
                 {
-                    for (int i = 0; i < data.Length; i++)
+                    while ((line = objIniFile.ReadLine()) != null)
                     {
-                        if (line.Contains(data) && !line.StartsWith("#"))
+                        for (int i = 0; i < data.Length; i++)
                         {
-                            pass = true;
-                            ret = line.Remove(0, data.Length + 1);
+                            if (line.StartsWith(data + "=") && !line.StartsWith("#"))
+                            {
+                                pass = true;
+                                ret = line.Remove(0, data.Length + 1);
+                            }
+                            else
+                                pass = false;
                         }
-                        else
-                            pass = false;
+                        if (pass)
+                            break;
                     }
-                    if (pass)
-                        break;
+                    objIniFile.Close();
                 }
-                objIniFile.Close();
                 return ret.Trim();
             }
             catch (Exception e)
@@ -85,7 +87,7 @@ namespace ServiceSolaris
             bool ret = false;
             foreach (string item in lines)
             {
-                if (item.Contains(tag))
+                if (item.StartsWith(tag + "="))
                 {
                     lines[i] = tag + "=" + value;
                     ret = true;
@@ -108,7 +110,7 @@ namespace ServiceSolaris
             bool ret = false;
             foreach (string item in lines)
             {
-                if (item.Contains(tag))
+                if (item.StartsWith(tag + "="))
                 {
                     lines[i] = tag + "=" + value;
                     ret = true;
