@@ -8,7 +8,7 @@ namespace ServiceSolaris
     {
         #region Consts
 
-        public const uint VENDOR_ID = 0x1781;
+        public const uint VENDOR_ID = 0x1771;
         public const uint PRODUCT_ID = 0x7D0;
         public const int BUFFER_IN_SIZE = 25;
         public const int BUFFER_OUT_SIZE = 25;
@@ -115,16 +115,10 @@ namespace ServiceSolaris
         public static bool Read(uint pHandle, out byte[] pData)
         {
             IntPtr pBuffer = Marshal.AllocHGlobal(BUFFER_IN_SIZE);
-            LST_RCV = new byte[BUFFER_IN_SIZE];
 
             bool result = Read(pHandle, pBuffer);
 
             try
-            {
-                pData = new byte[BUFFER_IN_SIZE];
-                Marshal.Copy(pBuffer, pData, 0, BUFFER_IN_SIZE);
-            }
-            catch
             {
                 pData = new byte[BUFFER_IN_SIZE];
                 Marshal.Copy(pBuffer, pData, 0, BUFFER_IN_SIZE);
@@ -156,7 +150,7 @@ namespace ServiceSolaris
 
             try
             {
-                Marshal.Copy(sendBuffer, 0, pBuffer, sendBuffer.Count());
+                Marshal.Copy(sendBuffer, 0, pBuffer, sendBuffer.Length);
 
                 result = Write(pHandle, pBuffer);
 

@@ -1,5 +1,4 @@
 using System;
-using System.Runtime.CompilerServices;
 
 namespace ServiceSolaris
 {
@@ -14,7 +13,7 @@ namespace ServiceSolaris
             remove { PropertyChanged -= value; }
         }
 
-        private static Estagios brancoEstagios = new Estagios {};
+        private static Estagios brancoEstagios = new Estagios();
 
         private static uint amareloIntensidade = 1023;
 

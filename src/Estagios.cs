@@ -1,6 +1,3 @@
-using ServiceSolaris;
-using System.Runtime.CompilerServices;
-
 namespace ServiceSolaris
 {
     struct Estagios

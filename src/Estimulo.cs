@@ -1,5 +1,4 @@
 using System;
-using System.Text;
 using Controle;
 using System.Windows;
 using System.Collections.Generic;
@@ -36,7 +35,7 @@ namespace ServiceSolaris
 
         static uint mudancaEstagio = 22;
 
-        static List<int> temposRepostasVistas = new List<int>();
+        static List<int> temposRespostasVistas = new List<int>();
         static int tempoRespostaMin = 1000;
         static int tempoRespostaMax = 2000;
 
@@ -430,18 +429,18 @@ namespace ServiceSolaris
 
         public static int UltimoTempoRespostaVista
         {
-            get { return Estimulo.temposRepostasVistas[Estimulo.temposRepostasVistas.Count - 1]; }
+            get { return Estimulo.temposRespostasVistas[Estimulo.temposRespostasVistas.Count - 1]; }
             set 
             {
                 if (value >= 150)
-                    Estimulo.temposRepostasVistas.Add(value);
+                    Estimulo.temposRespostasVistas.Add(value);
             }
         }
 
         public static List<int> TemposRespostasVistas
         {
-            get { return Estimulo.temposRepostasVistas; }
-            set { Estimulo.temposRepostasVistas = value; }
+            get { return Estimulo.temposRespostasVistas; }
+            set { Estimulo.temposRespostasVistas = value; }
         }
 
         public static int TempoEsperaMinimo
@@ -480,11 +479,9 @@ namespace ServiceSolaris
 
             byte[] buffer = new byte[17];
             byte[] comando = new byte[2] { 0x00, Convert.ToByte('E') };
-            byte[] pwm = atenuacaoPWM;
 
-            Array.Copy(comando, 0, buffer, 0, 1);
-            Array.Copy(Encoding.UTF8.GetBytes('E'.ToString()), 0, buffer, 1, 1);
-            Array.Copy(pwm, 0, buffer, comando.Length, pwm.Length);
+            Array.Copy(comando, 0, buffer, 0, comando.Length);
+            Array.Copy(atenuacaoPWM, 0, buffer, comando.Length, atenuacaoPWM.Length);
 
             Fluxo.EnviarComando(buffer);
         }
@@ -578,22 +575,22 @@ namespace ServiceSolaris
 
         public static int MediaRespostasVistas()
         {
-            if (temposRepostasVistas.Count == 0)
+            if (temposRespostasVistas.Count == 0)
                 return 0;
 
             int media = 0;
-            List<int> temposUltimas5 = temposRepostasVistas;
-            if (temposRepostasVistas.Count < 6)
+            List<int> temposUltimas5 = temposRespostasVistas;
+            if (temposRespostasVistas.Count < 6)
             {
                 for (int i = temposUltimas5.Count; i < 5; i++)
                     temposUltimas5.Insert(0, tempoRespostaMax);
             }
             
-            temposUltimas5 = temposRepostasVistas.GetRange(temposRepostasVistas.Count - 5, 5);
+            temposUltimas5 = temposRespostasVistas.GetRange(temposRespostasVistas.Count - 5, 5);
 
             for (int i = 0; i < temposUltimas5.Count; i++)
                 media += temposUltimas5[i];
-            temposRepostasVistas = temposUltimas5;
+            temposRespostasVistas = temposUltimas5;
 
             return media / temposUltimas5.Count;
         }

@@ -536,7 +536,7 @@ namespace ServiceSolaris
             int x = Convert.ToInt32(tBCoordenadaX.Text);
             int y = Convert.ToInt32(tBCoordenadaY.Text);
             Coordenada coord = new Coordenada(x, y);
-            await SistemaProjecao.PlotarCoordendaRCFix(coord);
+            await SistemaProjecao.PlotarCoordenadaRCFix(coord);
         }
 
         private void buttonParar_Click(object sender, EventArgs e)

@@ -35,24 +35,11 @@ namespace ServiceSolaris
 
         public static async Task PlotarXY(Coordenada posicao)
         {
-            int pX = 0;
-            int pY = 0;
-
-            if (posicionamentoAtual.X > posicao.X)
-                pX = posicao.X - posicionamentoAtual.X;
-            else
-                pX = -(posicionamentoAtual.X - posicao.X);
-
-            if (posicionamentoAtual.Y > posicao.Y)
-                pY = posicao.Y - posicionamentoAtual.Y;
-            else
-                pY = -(posicionamentoAtual.Y - posicao.Y);
-
-            Coordenada posicaoFinal = new Coordenada(pX, pY);
+            Coordenada posicaoFinal = new Coordenada(posicao.X - posicionamentoAtual.X, posicao.Y - posicionamentoAtual.Y);
 
             try
             {
-                posicao = CalculaPosicaoInc(posicaoFinal);
+                CalculaPosicaoInc(posicaoFinal);
 
                 OnMovimento();
 
@@ -66,7 +53,7 @@ namespace ServiceSolaris
             }
         }
 
-        public static async Task PlotarCoordendaRCFix(Coordenada coord)
+        public static async Task PlotarCoordenadaRCFix(Coordenada coord)
         {
             int x = coord.X + centroFix.X;
             int y = coord.Y + centroFix.Y;
@@ -77,24 +64,11 @@ namespace ServiceSolaris
         // Devolve a resposta do joystick a este estímulo (a última lida, se não houve resposta)
         public static async Task<int> TestaEstimuloXY(Coordenada posicao, double intensidade)
         {
-            int pX = 0;
-            int pY = 0;
-
-            if (posicionamentoAtual.X > posicao.X)
-                pX = posicao.X - posicionamentoAtual.X;
-            else
-                pX = -(posicionamentoAtual.X - posicao.X);
-
-            if (posicionamentoAtual.Y > posicao.Y)
-                pY = posicao.Y - posicionamentoAtual.Y;
-            else
-                pY = -(posicionamentoAtual.Y - posicao.Y);
-
-            Coordenada posicaoFinal = new Coordenada(pX, pY);
+            Coordenada posicaoFinal = new Coordenada(posicao.X - posicionamentoAtual.X, posicao.Y - posicionamentoAtual.Y);
 
             try
             {
-                posicao = CalculaPosicaoInc(posicaoFinal);
+                CalculaPosicaoInc(posicaoFinal);
 
                 OnMovimento();
 
@@ -133,7 +107,7 @@ namespace ServiceSolaris
             Array.Copy(coord.BX, 0, comando, 2, coord.BX.Length);
             Array.Copy(coord.BY, 0, comando, 7, coord.BY.Length);
             Array.Copy(ate, 0, comando, 12, ate.Length);
-            Array.Copy(new byte[] { 0x30 }, 0, comando, 17, 1);
+            comando[17] = 0x30;
 
             return comando;
         }

@@ -431,7 +431,7 @@ namespace ServiceSolaris
 			{
 				if (e.Button == MouseButtons.Left)
 				{
-					await SistemaProjecao.PlotarCoordendaRCFix(new Coordenada(Convert.ToInt32(tBSUCX.Text), Convert.ToInt32(tBSUCY.Text)));
+					await SistemaProjecao.PlotarCoordenadaRCFix(new Coordenada(Convert.ToInt32(tBSUCX.Text), Convert.ToInt32(tBSUCY.Text)));
 					await Task.Delay(100);
 
 					await Sensor.LerSensores();
@@ -458,7 +458,7 @@ namespace ServiceSolaris
 			{
 				if (e.Button == MouseButtons.Left)
 				{
-					await SistemaProjecao.PlotarCoordendaRCFix(new Coordenada(Convert.ToInt32(tBSLCX.Text), Convert.ToInt32(tBSLCY.Text)));
+					await SistemaProjecao.PlotarCoordenadaRCFix(new Coordenada(Convert.ToInt32(tBSLCX.Text), Convert.ToInt32(tBSLCY.Text)));
 					await Task.Delay(100);
 
 					await Sensor.LerSensores();
@@ -485,7 +485,7 @@ namespace ServiceSolaris
 			{
 				if (e.Button == MouseButtons.Left)
 				{
-					await SistemaProjecao.PlotarCoordendaRCFix(new Coordenada(Convert.ToInt32(tBSCCX.Text), Convert.ToInt32(tBSCCY.Text)));
+					await SistemaProjecao.PlotarCoordenadaRCFix(new Coordenada(Convert.ToInt32(tBSCCX.Text), Convert.ToInt32(tBSCCY.Text)));
 					await Task.Delay(100);
 
 					await Sensor.LerSensores();
@@ -512,7 +512,7 @@ namespace ServiceSolaris
 			{
 				if (e.Button == MouseButtons.Left)
 				{
-					await SistemaProjecao.PlotarCoordendaRCFix(new Coordenada(Convert.ToInt32(tBSRCX.Text), Convert.ToInt32(tBSRCY.Text)));
+					await SistemaProjecao.PlotarCoordenadaRCFix(new Coordenada(Convert.ToInt32(tBSRCX.Text), Convert.ToInt32(tBSRCY.Text)));
 					await Task.Delay(100);
 
 					await Sensor.LerSensores();
@@ -539,7 +539,7 @@ namespace ServiceSolaris
 			{
 				if (e.Button == MouseButtons.Left)
 				{
-					await SistemaProjecao.PlotarCoordendaRCFix(new Coordenada(Convert.ToInt32(tBSDCX.Text), Convert.ToInt32(tBSDCY.Text)));
+					await SistemaProjecao.PlotarCoordenadaRCFix(new Coordenada(Convert.ToInt32(tBSDCX.Text), Convert.ToInt32(tBSDCY.Text)));
 					await Task.Delay(100);
 
 					await Sensor.LerSensores();

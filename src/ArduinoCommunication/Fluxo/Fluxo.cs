@@ -6,7 +6,7 @@ using System.Threading;
 namespace ServiceSolaris {
     public class Fluxo {
         //HANDLE DO DISPOSITIVO OBTIDO NA CONEXÃO
-        //QUANDO UTILIZAR NOVOS MÉTODOS DA DLL ATRAVÉS DO EYETECHID, PARA QUALQUER OPERAÇÃO É PRECISO
+        //QUANDO UTILIZAR NOVOS MÉTODOS DA DLL ATRAVÉS DA BELBELIXHID, PARA QUALQUER OPERAÇÃO É PRECISO
         //PASSAR O HANDLE COMO PARÂMETRO DE ENTRADA. ESTA VARIÁVEL ESTÁ CONTIDA NESTA CLASSE
         private static uint controlador;
         private static bool conectado = false;
@@ -187,7 +187,7 @@ namespace ServiceSolaris {
 
         //VERIFICA SE O DISPOSITIVO DE VID E PID ESPECIFICADO É CONECTADO
         public static void DispositivoConectado(uint handle) {
-            if ((BelbelixHID.GetVendorID(handle) == 0x1771 && BelbelixHID.GetProductID(handle) == 0x07D0)) {
+            if ((BelbelixHID.GetVendorID(handle) == BelbelixHID.VENDOR_ID && BelbelixHID.GetProductID(handle) == BelbelixHID.PRODUCT_ID)) {
                 OnConectou();
                 controlador = handle;
                 BelbelixHID.SetReadNotify(controlador, true);
@@ -203,7 +203,7 @@ namespace ServiceSolaris {
 
         //VERIFICA SE O DISPOSITIVO DE VID E PID ESPECIFICADO É DESCONECTADO
         public static void DispositivoDesconectado(uint handle) {
-            if ((BelbelixHID.GetVendorID(handle) == 0x1771 && BelbelixHID.GetProductID(handle) == 0x07D0)) {
+            if ((BelbelixHID.GetVendorID(handle) == BelbelixHID.VENDOR_ID && BelbelixHID.GetProductID(handle) == BelbelixHID.PRODUCT_ID)) {
                 OnDesconectou();
                 conectado = false;
                 haDados = false;
@@ -212,7 +212,7 @@ namespace ServiceSolaris {
         }
 
         //MÉTODO DE LEITURA, RECEBE O HANDLE DO DISPOSITIVO COMO PARÂMETRO,
-        //É CHAMADO TODA VEZ QUE A INTERRUPÇÃO SETREADNOTIFY É CHAMADA PELA EYETECHID.
+        //É CHAMADO TODA VEZ QUE A INTERRUPÇÃO SETREADNOTIFY É CHAMADA PELA BELBELIXHID.
         public static void LerDados(uint In_handle) {
             byte[] rcvbuff = new byte[25];
             if (BelbelixHID.Read(In_handle, out rcvbuff)) {

@@ -21,7 +21,7 @@ namespace ServiceSolaris
 
         public static async Task<string> LerNroSerie() {
             try {
-                byte[] resposta = await Fluxo.EnviarAsync(new byte[] { 0, (byte)78, (byte)82 });
+                byte[] resposta = await Fluxo.EnviarAsync(new byte[] { 0, 78, 82 });
                 byte[] serial = new byte[9];
                 System.Array.Copy(resposta, 3, serial, 0, 9);
                 return System.Text.Encoding.UTF8.GetString(serial);
@@ -40,11 +40,10 @@ namespace ServiceSolaris
 
         public static async Task<string> LerFirmware() {
             try {
-                byte[] resposta = await Fluxo.EnviarAsync(new byte[] { 0, (byte)86});
+                byte[] resposta = await Fluxo.EnviarAsync(new byte[] { 0, 86 });
                 byte[] versao = new byte[9];
                 System.Array.Copy(resposta, 2, versao, 0, 9);
                 string retorno = System.Text.Encoding.UTF8.GetString(versao);
-                VersaoFirmware = retorno;
                 retorno = retorno.Substring(2,retorno.Length-2);
                 VersaoFirmware = retorno;
                 return retorno;

@@ -14,8 +14,8 @@ namespace ServiceSolaris
             set;
         }
 
-        private static readonly byte[] movUP = { 0, 81, 43, 0x30, 0x30, 0x30, 0x31 };
-        private static readonly byte[] movDW = { 00, 81, 043, 48, 48, 48, 50 };
+        private static readonly byte[] movUP = { 0, 81, 43, 48, 48, 48, 49 };
+        private static readonly byte[] movDW = { 0, 81, 43, 48, 48, 48, 50 };
         private static readonly byte[] parar = { 0, 81, 43, 48, 48, 48, 51 };
         public const int PARADA = 0;
         public const int DESCENDO = 1;

@@ -128,7 +128,7 @@ namespace ServiceSolaris
 
         public static async Task LerSensorLeft() {
             try {
-                byte[] recebido = await EnviaComandoLer();
+                await EnviaComandoLer();
                 await LerSensores();
             }
             catch(TimeoutException) {
@@ -138,7 +138,7 @@ namespace ServiceSolaris
 
         public static async Task LerSensorRight() {
             try {
-                byte[] recebido = await EnviaComandoLer();
+                await EnviaComandoLer();
                 await LerSensores();
             }
             catch(TimeoutException) {
@@ -148,7 +148,7 @@ namespace ServiceSolaris
 
         public static async Task LerSensorDown() {
             try {
-                byte[] recebido = await EnviaComandoLer();
+                await EnviaComandoLer();
                 await LerSensores();
             }
             catch(TimeoutException) {
@@ -160,7 +160,7 @@ namespace ServiceSolaris
         public static async Task LerSensorUp() {
             try
             {
-                byte[] recebido = await EnviaComandoLer();
+                await EnviaComandoLer();
                 await LerSensores();
             }
             catch (TimeoutException)
@@ -172,7 +172,7 @@ namespace ServiceSolaris
 
         public static async Task LerSensorCenter() {
             try {
-                byte[] recebido = await EnviaComandoLer();
+                await EnviaComandoLer();
                 await LerSensores();
             }
             catch(TimeoutException) {
@@ -191,7 +191,7 @@ namespace ServiceSolaris
             await SistemaProjecao.ResetarMotores();
             Coordenada passos = new Coordenada(SistemaProjecao.CentroFix.X + sensorLeft.X, SistemaProjecao.CentroFix.Y + sensorLeft.Y);
             byte[] testar = new byte[13];
-            Array.Copy(new byte[] { 0, (byte)102, (byte)'L' }, testar, 3);
+            Array.Copy(new byte[] { 0, 102, (byte)'L' }, testar, 3);
             Array.Copy(passos.BX, 0, testar, 3, passos.BX.Length);
             Array.Copy(passos.BY, 0, testar, 8, passos.BY.Length);
             var retorno = await Fluxo.EnviarAsync(testar);
@@ -222,7 +222,7 @@ namespace ServiceSolaris
             await SistemaProjecao.ResetarMotores();
             Coordenada passos = new Coordenada(SistemaProjecao.CentroFix.X + sensorRight.X, SistemaProjecao.CentroFix.Y + sensorRight.Y);
             byte[] testar = new byte[13];
-            Array.Copy(new byte[] { 0, (byte)102, (byte)'R' }, testar, 3);
+            Array.Copy(new byte[] { 0, 102, (byte)'R' }, testar, 3);
             Array.Copy(passos.BX, 0, testar, 3, passos.BX.Length);
             Array.Copy(passos.BY, 0, testar, 8, passos.BY.Length);
             var retorno = await Fluxo.EnviarAsync(testar);
@@ -254,7 +254,7 @@ namespace ServiceSolaris
             await SistemaProjecao.ResetarMotores();
             Coordenada passos = new Coordenada(SistemaProjecao.CentroFix.X + sensorUP.X, SistemaProjecao.CentroFix.Y + sensorUP.Y);
             byte[] testar = new byte[13];
-            Array.Copy(new byte[] { 0, (byte)102, (byte)'U' }, testar, 3);
+            Array.Copy(new byte[] { 0, 102, (byte)'U' }, testar, 3);
             Array.Copy(passos.BX, 0, testar, 3, passos.BX.Length);
             Array.Copy(passos.BY, 0, testar, 8, passos.BY.Length);
             var retorno = await Fluxo.EnviarAsync(testar);
@@ -285,7 +285,7 @@ namespace ServiceSolaris
             await SistemaProjecao.ResetarMotores();
             Coordenada passos = new Coordenada(SistemaProjecao.CentroFix.X + sensorDown.X, SistemaProjecao.CentroFix.Y + sensorDown.Y);
             byte[] testar = new byte[13];
-            Array.Copy(new byte[] { 0, (byte)102, (byte)'D' }, testar, 3);
+            Array.Copy(new byte[] { 0, 102, (byte)'D' }, testar, 3);
             Array.Copy(passos.BX, 0, testar, 3, passos.BX.Length);
             Array.Copy(passos.BY, 0, testar, 8, passos.BY.Length);
             var retorno = await Fluxo.EnviarAsync(testar);
@@ -316,7 +316,7 @@ namespace ServiceSolaris
             await SistemaProjecao.ResetarMotores();
             Coordenada passos = new Coordenada(SistemaProjecao.CentroFix.X + sensorCenter.X, SistemaProjecao.CentroFix.Y + sensorCenter.Y);
             byte[] testar = new byte[13];
-            Array.Copy(new byte[] { 0, (byte)102, (byte)'C' }, testar, 3);
+            Array.Copy(new byte[] { 0, 102, (byte)'C' }, testar, 3);
             Array.Copy(passos.BX, 0, testar, 3, passos.BX.Length);
             Array.Copy(passos.BY, 0, testar, 8, passos.BY.Length);
             var retorno = await Fluxo.EnviarAsync(testar);

@@ -323,7 +323,7 @@ namespace ServiceSolaris
                         break;
 
                     case Keys.NumPad5:
-                        await SistemaProjecao.PlotarCoordendaRCFix(new Coordenada(0, 0));
+                        await SistemaProjecao.PlotarCoordenadaRCFix(new Coordenada(0, 0));
                         break;
                     case Keys.Add:
                         int res = Convert.ToInt16(textBoxMapRes.Text);
