@@ -28,7 +28,6 @@ namespace ServiceSolaris
             SistemaProjecao.SistemaMovimentou += new SistemaProjecao.Movimento(SistemaProjecao_SistemaMovimentou);
 
             Fluxo.PauseJoystick += new EventNull(Fluxo_PauseJoystick);
-            Form Form1 = new Form();
         }
 
         void Fluxo_PauseJoystick()
@@ -74,7 +73,7 @@ namespace ServiceSolaris
             await SistemaProjecao.PosicionaCentro();
         }
 
-        public async void PlotarIncrimentoPosicao(int x, int y)
+        public async void PlotarIncrementoPosicao(int x, int y)
         {
             int nX = x + SistemaProjecao.PosicaoAtual.X;
             int nY = y + SistemaProjecao.PosicaoAtual.Y;
@@ -296,30 +295,30 @@ namespace ServiceSolaris
                 switch (e.KeyCode)
                 {
                     case Keys.NumPad7:
-                        PlotarIncrimentoPosicao(Convert.ToInt16(textBoxMapRes.Text) * -1, Convert.ToInt16(textBoxMapRes.Text) * 1);
+                        PlotarIncrementoPosicao(Convert.ToInt16(textBoxMapRes.Text) * -1, Convert.ToInt16(textBoxMapRes.Text) * 1);
                         break;
                     case Keys.NumPad8:
-                        PlotarIncrimentoPosicao(0, Convert.ToInt16(textBoxMapRes.Text) * 1);
+                        PlotarIncrementoPosicao(0, Convert.ToInt16(textBoxMapRes.Text) * 1);
                         break;
                     case Keys.NumPad9:
-                        PlotarIncrimentoPosicao(Convert.ToInt16(textBoxMapRes.Text) * 1, Convert.ToInt16(textBoxMapRes.Text) * 1);
+                        PlotarIncrementoPosicao(Convert.ToInt16(textBoxMapRes.Text) * 1, Convert.ToInt16(textBoxMapRes.Text) * 1);
                         break;
 
                     case Keys.NumPad4:
-                        PlotarIncrimentoPosicao(Convert.ToInt16(textBoxMapRes.Text) * -1, 0);
+                        PlotarIncrementoPosicao(Convert.ToInt16(textBoxMapRes.Text) * -1, 0);
                         break;
                     case Keys.NumPad6:
-                        PlotarIncrimentoPosicao(Convert.ToInt16(textBoxMapRes.Text) * 1, 0);
+                        PlotarIncrementoPosicao(Convert.ToInt16(textBoxMapRes.Text) * 1, 0);
                         break;
 
                     case Keys.NumPad1:
-                        PlotarIncrimentoPosicao(Convert.ToInt16(textBoxMapRes.Text) * -1, Convert.ToInt16(textBoxMapRes.Text) * -1);
+                        PlotarIncrementoPosicao(Convert.ToInt16(textBoxMapRes.Text) * -1, Convert.ToInt16(textBoxMapRes.Text) * -1);
                         break;
                     case Keys.NumPad2:
-                        PlotarIncrimentoPosicao(0, Convert.ToInt16(textBoxMapRes.Text) * -1);
+                        PlotarIncrementoPosicao(0, Convert.ToInt16(textBoxMapRes.Text) * -1);
                         break;
                     case Keys.NumPad3:
-                        PlotarIncrimentoPosicao(Convert.ToInt16(textBoxMapRes.Text) * 1, Convert.ToInt16(textBoxMapRes.Text) * -1);
+                        PlotarIncrementoPosicao(Convert.ToInt16(textBoxMapRes.Text) * 1, Convert.ToInt16(textBoxMapRes.Text) * -1);
                         break;
 
                     case Keys.NumPad5:
@@ -416,13 +415,13 @@ namespace ServiceSolaris
                 switch (e.Button)
                 {
                     case System.Windows.Forms.MouseButtons.Left:
-                        PlotarIncrimentoPosicao(res * -1, res);
+                        PlotarIncrementoPosicao(res * -1, res);
                         break;
                     case System.Windows.Forms.MouseButtons.Right:
-                        PlotarIncrimentoPosicao(10 * res * -1, 10 * res);
+                        PlotarIncrementoPosicao(10 * res * -1, 10 * res);
                         break;
                     default:
-                        PlotarIncrimentoPosicao(100 * res * -1, 100 * res);
+                        PlotarIncrementoPosicao(100 * res * -1, 100 * res);
                         break;
                 }
             }
@@ -439,13 +438,13 @@ namespace ServiceSolaris
                 switch (e.Button)
                 {
                     case System.Windows.Forms.MouseButtons.Left:
-                        PlotarIncrimentoPosicao(0, res);
+                        PlotarIncrementoPosicao(0, res);
                         break;
                     case System.Windows.Forms.MouseButtons.Right:
-                        PlotarIncrimentoPosicao(0, 10 * res);
+                        PlotarIncrementoPosicao(0, 10 * res);
                         break;
                     default:
-                        PlotarIncrimentoPosicao(0, 100 * res);
+                        PlotarIncrementoPosicao(0, 100 * res);
                         break;
                 }
             }
@@ -462,13 +461,13 @@ namespace ServiceSolaris
                 switch (e.Button)
                 {
                     case System.Windows.Forms.MouseButtons.Left:
-                        PlotarIncrimentoPosicao(res, res);
+                        PlotarIncrementoPosicao(res, res);
                         break;
                     case System.Windows.Forms.MouseButtons.Right:
-                        PlotarIncrimentoPosicao(10 * res, 10 * res);
+                        PlotarIncrementoPosicao(10 * res, 10 * res);
                         break;
                     default:
-                        PlotarIncrimentoPosicao(100 * res, 100 * res);
+                        PlotarIncrementoPosicao(100 * res, 100 * res);
                         break;
                 }
             }
@@ -485,13 +484,13 @@ namespace ServiceSolaris
                 switch (e.Button)
                 {
                     case System.Windows.Forms.MouseButtons.Left:
-                        PlotarIncrimentoPosicao(res * -1, 0);
+                        PlotarIncrementoPosicao(res * -1, 0);
                         break;
                     case System.Windows.Forms.MouseButtons.Right:
-                        PlotarIncrimentoPosicao(10 * res * -1, 0);
+                        PlotarIncrementoPosicao(10 * res * -1, 0);
                         break;
                     default:
-                        PlotarIncrimentoPosicao(100 * res * -1, 0);
+                        PlotarIncrementoPosicao(100 * res * -1, 0);
                         break;
                 }
             }
@@ -508,13 +507,13 @@ namespace ServiceSolaris
                 switch (e.Button)
                 {
                     case System.Windows.Forms.MouseButtons.Left:
-                        PlotarIncrimentoPosicao(res, 0);
+                        PlotarIncrementoPosicao(res, 0);
                         break;
                     case System.Windows.Forms.MouseButtons.Right:
-                        PlotarIncrimentoPosicao(10 * res, 0);
+                        PlotarIncrementoPosicao(10 * res, 0);
                         break;
                     default:
-                        PlotarIncrimentoPosicao(100 * res, 0);
+                        PlotarIncrementoPosicao(100 * res, 0);
                         break;
                 }
             }
@@ -531,13 +530,13 @@ namespace ServiceSolaris
                 switch (e.Button)
                 {
                     case System.Windows.Forms.MouseButtons.Left:
-                        PlotarIncrimentoPosicao(res * -1, res * -1);
+                        PlotarIncrementoPosicao(res * -1, res * -1);
                         break;
                     case System.Windows.Forms.MouseButtons.Right:
-                        PlotarIncrimentoPosicao(10 * res * -1, 10 * res * -1);
+                        PlotarIncrementoPosicao(10 * res * -1, 10 * res * -1);
                         break;
                     default:
-                        PlotarIncrimentoPosicao(100 * res * -1, 100 * res * -1);
+                        PlotarIncrementoPosicao(100 * res * -1, 100 * res * -1);
                         break;
                 }
             }
@@ -554,13 +553,13 @@ namespace ServiceSolaris
                 switch (e.Button)
                 {
                     case System.Windows.Forms.MouseButtons.Left:
-                        PlotarIncrimentoPosicao(0, res * -1);
+                        PlotarIncrementoPosicao(0, res * -1);
                         break;
                     case System.Windows.Forms.MouseButtons.Right:
-                        PlotarIncrimentoPosicao(0, 10 * res * -1);
+                        PlotarIncrementoPosicao(0, 10 * res * -1);
                         break;
                     default:
-                        PlotarIncrimentoPosicao(0, 100 * res * -1);
+                        PlotarIncrementoPosicao(0, 100 * res * -1);
                         break;
                 }
             }
@@ -578,13 +577,13 @@ namespace ServiceSolaris
                 switch (e.Button)
                 {
                     case System.Windows.Forms.MouseButtons.Left:
-                        PlotarIncrimentoPosicao(res, res * -1);
+                        PlotarIncrementoPosicao(res, res * -1);
                         break;
                     case System.Windows.Forms.MouseButtons.Right:
-                        PlotarIncrimentoPosicao(10 * res, 10 * res * -1);
+                        PlotarIncrementoPosicao(10 * res, 10 * res * -1);
                         break;
                     default:
-                        PlotarIncrimentoPosicao(100 * res, 100 * res * -1);
+                        PlotarIncrementoPosicao(100 * res, 100 * res * -1);
                         break;
                 }
             }

@@ -361,7 +361,7 @@ namespace ServiceSolaris
 
         /* APP-Action: Move o sistema de projeção de forma incremental a partir da posição atual
           APP-Classe:SistemaProjecao / APP-Metodo:PlotarXY */
-        public async void PlotarIncrimentoPosicao(int x, int y)
+        public async void PlotarIncrementoPosicao(int x, int y)
         {
             int nX = x + SistemaProjecao.PosicaoAtual.X;
             int nY = y + SistemaProjecao.PosicaoAtual.Y;
@@ -462,47 +462,47 @@ namespace ServiceSolaris
         /* APP-Metodo: Movimenta o motor para a posição superior esquerda */
         private void buttonMapUpLeft_Click(object sender, EventArgs e)
         {
-            PlotarIncrimentoPosicao(Convert.ToInt16(textBoxMapRes.Text) * -1, Convert.ToInt16(textBoxMapRes.Text));
+            PlotarIncrementoPosicao(Convert.ToInt16(textBoxMapRes.Text) * -1, Convert.ToInt16(textBoxMapRes.Text));
 
         }
         /* APP-Metodo: Movimenta o motor para acima Y */
         private void buttonMapUp_Click(object sender, EventArgs e)
         {
-            PlotarIncrimentoPosicao(0, Convert.ToInt16(textBoxMapRes.Text));
+            PlotarIncrementoPosicao(0, Convert.ToInt16(textBoxMapRes.Text));
         }
         /* APP-Metodo: Movimenta o motor para a posição superior direita */
         private void buttonMapUpRight_Click(object sender, EventArgs e)
         {
-            PlotarIncrimentoPosicao(Convert.ToInt16(textBoxMapRes.Text), Convert.ToInt16(textBoxMapRes.Text));
+            PlotarIncrementoPosicao(Convert.ToInt16(textBoxMapRes.Text), Convert.ToInt16(textBoxMapRes.Text));
         }
         /* APP-Metodo: Movimenta o motor para a Esquerda  X */
         private void buttonMapLeft_Click(object sender, EventArgs e)
         {
-            PlotarIncrimentoPosicao(Convert.ToInt16(textBoxMapRes.Text) * -1, 0);
+            PlotarIncrementoPosicao(Convert.ToInt16(textBoxMapRes.Text) * -1, 0);
         }
         /* APP-Metodo: Movimenta o motor para a Direira  x */
         private void buttonMapRight_Click(object sender, EventArgs e)
         {
-            PlotarIncrimentoPosicao(Convert.ToInt16(textBoxMapRes.Text), 0);
+            PlotarIncrementoPosicao(Convert.ToInt16(textBoxMapRes.Text), 0);
         }
         /* APP-Metodo: Movimenta o motor para baixo e esquerda */
         private void buttonMapDownLeft_Click(object sender, EventArgs e)
         {
-            PlotarIncrimentoPosicao(Convert.ToInt16(textBoxMapRes.Text) * -1, Convert.ToInt16(textBoxMapRes.Text) * -1);
+            PlotarIncrementoPosicao(Convert.ToInt16(textBoxMapRes.Text) * -1, Convert.ToInt16(textBoxMapRes.Text) * -1);
         }
         /* APP-Metodo: Movimenta o motor para baixo */
         private void buttonMapDown_Click(object sender, EventArgs e)
         {
-            PlotarIncrimentoPosicao(0, Convert.ToInt16(textBoxMapRes.Text) * -1);
+            PlotarIncrementoPosicao(0, Convert.ToInt16(textBoxMapRes.Text) * -1);
         }
         /* APP-Metodo: Movimenta o motor para baixo e direita */
         private void buttonMapDownRight_Click(object sender, EventArgs e)
         {
-            PlotarIncrimentoPosicao(Convert.ToInt16(textBoxMapRes.Text), Convert.ToInt16(textBoxMapRes.Text) * -1);
+            PlotarIncrementoPosicao(Convert.ToInt16(textBoxMapRes.Text), Convert.ToInt16(textBoxMapRes.Text) * -1);
         }
         private void buttonMapRightDown_Click(object sender, EventArgs e)
         {
-            PlotarIncrimentoPosicao(Convert.ToInt16(textBoxMapRes.Text), -Convert.ToInt16(textBoxMapRes.Text));
+            PlotarIncrementoPosicao(Convert.ToInt16(textBoxMapRes.Text), -Convert.ToInt16(textBoxMapRes.Text));
         }
         private async void buttonMapHome_Click(object sender, EventArgs e)
         {

@@ -365,7 +365,7 @@ namespace ServiceSolaris
                 {
                     if(MessageBox.Show("Deseja retestar o ponto "+estExame.Programa.Pontos[x].Indice+"?","Confirmação",
                         MessageBoxButtons.YesNo,MessageBoxIcon.Question) == DialogResult.Yes && !finalizado)
-                        estExame.RestestarPonto(estExame.Programa.Pontos[x]);
+                        estExame.RetestarPonto(estExame.Programa.Pontos[x]);
                 }
             }
         }

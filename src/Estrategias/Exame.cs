@@ -101,7 +101,7 @@ namespace ServiceSolaris.Estrategias
         }
 
         // Testa ocorrência de falsos positivos
-        protected async Task TestaFalsoPositvo()
+        protected async Task TestaFalsoPositivo()
         {
             DesenharTestesIndices("Testando falso positivo.",Brushes.OrangeRed);
             int x,y;
@@ -116,25 +116,25 @@ namespace ServiceSolaris.Estrategias
                 || x + SistemaProjecao.CentroFix.X < 0 || y + SistemaProjecao.CentroFix.Y < 0);
 
             int resp = await SistemaProjecao.TestaEstimuloRCFix(new Coordenada(x,y), 100);
-            if (resp == 2)
+            if (resp == VIU)
             {
                 falsoPositivos[0]++;
                 falsoPositivos[1]++;
             }
-            else if (resp == 1)
+            else if (resp == NAOVIU)
                 falsoPositivos[1]++;
         }
 
-        protected async Task TestaPerdaFixao()
+        protected async Task TestaPerdaFixacao()
         {
             DesenharTestesIndices("Testando perda de fixação.", Brushes.Red);
             int resp = await SistemaProjecao.TestaEstimuloRCFix(CentroMassa,0);
-            if (resp == 2)
+            if (resp == VIU)
             {
                 perdaFixacao[0]++;
                 perdaFixacao[1]++; 
             }
-            else if (resp == 1)
+            else if (resp == NAOVIU)
                 perdaFixacao[1]++;
         }
 
@@ -145,7 +145,7 @@ namespace ServiceSolaris.Estrategias
             //buscar ponto encontrado
             List<Ponto> pontosEncontrados = new List<Ponto>();
             foreach (Ponto p in programa.Pontos)
-                if (p.Status == 1 && p.Limiar > 10)
+                if (p.Status == ENCONTRADO && p.Limiar > 10)
                     pontosEncontrados.Add(p);
 
             if (pontosEncontrados.Count > 0)
@@ -153,10 +153,10 @@ namespace ServiceSolaris.Estrategias
                 Random rand = new Random();
                 int indice = rand.Next(pontosEncontrados.Count);
                 double limiar = pontosEncontrados[indice].Limiar - 9;
-                int resp = await SistemaProjecao.TestaEstimuloRCFix(pontosEncontrados[indice].Coordenada, pontosEncontrados[indice].Limiar - 9);
-                if (resp == 2)
+                int resp = await SistemaProjecao.TestaEstimuloRCFix(pontosEncontrados[indice].Coordenada, limiar);
+                if (resp == VIU)
                     falsoNegativos[1]++;
-                else if (resp == 1)
+                else if (resp == NAOVIU)
                 {
                     falsoNegativos[0]++;
                     falsoNegativos[1]++;
@@ -164,7 +164,7 @@ namespace ServiceSolaris.Estrategias
             }
         }
 
-        protected abstract void AnalisarReposta(int indiceReal, int resp);
+        protected abstract void AnalisarResposta(int indiceReal, int resp);
 
         protected virtual void DesenharIndices()
         {
@@ -243,18 +243,17 @@ namespace ServiceSolaris.Estrategias
 
                 int resp = await SistemaProjecao.TestaEstimuloRCFix(new Coordenada(0, -3), atenuacao);
 
-                if (resp == 2)
+                if (resp == VIU)
                     limiteInferior = atenuacao;
-                else if (resp == 1)
+                else if (resp == NAOVIU)
                     limiteSuperior = atenuacao;
 
                 await Task.Delay(500);
             }
 
-            var limiar = (int)Math.Truncate((double)
-                ((limiteSuperior + limiteInferior) / 2));
+            var limiar = (int)Math.Truncate((limiteSuperior + limiteInferior) / 2);
 
-            while (limiar > 0 && await SistemaProjecao.TestaEstimuloRCFix(new Coordenada(0, -3), limiar) == 1)
+            while (limiar > 0 && await SistemaProjecao.TestaEstimuloRCFix(new Coordenada(0, -3), limiar) == NAOVIU)
                 limiar--;
 
             return limiar;
@@ -304,8 +303,7 @@ namespace ServiceSolaris.Estrategias
             Random rand = new Random();
             while (pontosTestar.Count != 0)
             {
-                int indiceRandom;
-                indiceRandom = rand.Next(pontosTestar.Count);
+                int indiceRandom = rand.Next(pontosTestar.Count);
 
                 int indiceReal = programa.BuscaIndice(pontosTestar[indiceRandom].Indice);
                 if (programa.Pontos[indiceReal].Status == ENCONTRADO || programa.Pontos[indiceReal].Status == DEFEITUOSO || programa.Pontos[indiceReal].Status == DEFEITORELATIVO)
@@ -321,10 +319,10 @@ namespace ServiceSolaris.Estrategias
 
 
                 if (pontosPlotados % 20 == 0 && pontosPlotados != 0 && this.PerdaFixacaoAtivada)
-                    await TestaPerdaFixao();
+                    await TestaPerdaFixacao();
 
                 if (pontosPlotados % (this.freqIndices + 2)== 0 && pontosPlotados != 0 && this.FalsoPositivoAtivado)
-                    await TestaFalsoPositvo();
+                    await TestaFalsoPositivo();
 
                 if (pontosPlotados % (this.freqIndices - 2)== 0 && pontosPlotados != 0 && this.FalsoNegativoAtivado)
                     await TestaFalsoNegativo();
@@ -338,7 +336,7 @@ namespace ServiceSolaris.Estrategias
 
                 int resp = await SistemaProjecao.TestaEstimuloRCFix(programa.Pontos[indiceReal].Coordenada, programa.Pontos[indiceReal].Limiar);
                 pontosPlotados++;
-                AnalisarReposta(indiceReal, resp);
+                AnalisarResposta(indiceReal, resp);
 
                 for (int i = 0; i < pontosRetesteManual.Count; i++)
                 {
@@ -352,7 +350,7 @@ namespace ServiceSolaris.Estrategias
             }
         }
 
-        public void RestestarPonto(Ponto ponto)
+        public void RetestarPonto(Ponto ponto)
         {
             int Ir = programa.BuscaIndice(ponto.Indice);
             if (programa.Pontos[Ir].Status == ENCONTRADO)
@@ -369,13 +367,11 @@ namespace ServiceSolaris.Estrategias
         
         private void DesenharTestesIndices(string info,Brush cor)
         {
-            int x = 0;
-            int y = 0;
             Bitmap bmp = (Bitmap)programa.Desenho;
             Graphics g = Graphics.FromImage(bmp);
 
-            g.FillRectangle(Brushes.White, new Rectangle(new Point(x, y), new Size(180, 20)));
-            g.DrawString(info, new Font("Arial", 10), cor, new Point(x, y));
+            g.FillRectangle(Brushes.White, new Rectangle(0, 0, 180, 20));
+            g.DrawString(info, new Font("Arial", 10), cor, new Point(0, 0));
             g.Dispose();
 
             programa.Desenho = bmp;
@@ -389,8 +385,7 @@ namespace ServiceSolaris.Estrategias
 
             while (pontosTestar.Count != 0)
             {
-                int indiceRandom;
-                indiceRandom = rand.Next(pontosTestar.Count);
+                int indiceRandom = rand.Next(pontosTestar.Count);
 
                 int indiceReal = programa.BuscaIndice(pontosTestar[indiceRandom].Indice);
 
@@ -407,10 +402,10 @@ namespace ServiceSolaris.Estrategias
 
 
                 if (pontosPlotados % 20 == 0 && pontosPlotados != 0 && this.PerdaFixacaoAtivada)
-                    await TestaPerdaFixao();
+                    await TestaPerdaFixacao();
 
                 if (pontosPlotados % (this.freqIndices + 2)== 0 && pontosPlotados != 0 && this.FalsoPositivoAtivado)
-                    await TestaFalsoPositvo();
+                    await TestaFalsoPositivo();
 
                 if (pontosPlotados % (this.freqIndices - 2)== 0 && pontosPlotados != 0 && this.FalsoNegativoAtivado)
                     await TestaFalsoNegativo();
@@ -424,7 +419,7 @@ namespace ServiceSolaris.Estrategias
 
                 int resp = await SistemaProjecao.TestaEstimuloRCFix(programa.Pontos[indiceReal].Coordenada, programa.Pontos[indiceReal].Limiar);
                 pontosPlotados++;
-                AnalisarReposta(indiceReal, resp);
+                AnalisarResposta(indiceReal, resp);
 
                 for (int i = 0; i < pontosRetesteManual.Count; i++)
                 {

@@ -134,7 +134,7 @@ namespace ServiceSolaris.Estrategias
         /// </summary>
         /// <param name="indiceReal">Selected index based on OD or OE mapping.</param>
         /// <param name="resp">Given answer.</param>
-        protected override void AnalisarReposta(int indiceReal, int resp)
+        protected override void AnalisarResposta(int indiceReal, int resp)
         {
             if (resp == RESPPOSITIVA)
             {

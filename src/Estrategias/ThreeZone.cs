@@ -181,7 +181,7 @@ namespace ServiceSolaris.Estrategias
 
         }
 
-        protected override void AnalisarReposta(int indiceReal, int resp)
+        protected override void AnalisarResposta(int indiceReal, int resp)
         {
 
             if (resp == VIU)

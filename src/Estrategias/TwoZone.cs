@@ -90,7 +90,7 @@ namespace ServiceSolaris.Estrategias
 
         }
 
-        protected override void AnalisarReposta(int indiceReal, int resp)
+        protected override void AnalisarResposta(int indiceReal, int resp)
         {
             // Viu -> ponto = verde
             if (resp == VIU)

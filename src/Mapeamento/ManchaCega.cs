@@ -167,7 +167,7 @@ namespace ServiceSolaris.Mapeamento
             CalcularCM();
 
             int respMC = await SistemaProjecao.TestaEstimuloRCFix(centroMassa, 6);
-            if (!(respMC == 1))
+            if (respMC != 1)
                 throw new Exception("A mancha cega foi encontrada porém não foi confirmada.");
 
 

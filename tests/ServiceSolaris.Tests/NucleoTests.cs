@@ -179,7 +179,7 @@ public class RespostasDasEstrategiasTests
     // Responde como um paciente que vê até o limiar dado, até o ponto ter resultado.
     internal static Ponto Examinar(Exame exame, int indice, double limiarPaciente, uint[] finais)
     {
-        MethodInfo analisar = exame.GetType().GetMethod("AnalisarReposta", BindingFlags.Instance | BindingFlags.NonPublic);
+        MethodInfo analisar = exame.GetType().GetMethod("AnalisarResposta", BindingFlags.Instance | BindingFlags.NonPublic);
         for (int i = 0; i < 20 && !finais.Contains(exame.Programa.Pontos[indice].Status); i++)
         {
             int resp = exame.Programa.Pontos[indice].Limiar <= limiarPaciente ? 2 : 1;
