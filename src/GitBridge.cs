@@ -4,12 +4,12 @@ using System.Text.RegularExpressions;
 
 namespace ServiceSolaris
 {
-    class GitBrigde : IDisposable
+    class GitBridge : IDisposable
     {
         public string Caminho { get; set; }
 
         string caminhoPadrao;
-        public GitBrigde(string caminho)
+        public GitBridge(string caminho)
         {
             Caminho = caminho;
             caminhoPadrao = Environment.CurrentDirectory;

@@ -55,20 +55,16 @@ namespace ServiceSolaris
                 {
                     while ((line = objIniFile.ReadLine()) != null)
                     {
-                        for (int i = 0; i < data.Length; i++)
+                        if (line.StartsWith(data + "=") && !line.StartsWith("#"))
                         {
-                            if (line.StartsWith(data + "=") && !line.StartsWith("#"))
-                            {
-                                pass = true;
-                                ret = line.Remove(0, data.Length + 1);
-                            }
-                            else
-                                pass = false;
+                            pass = true;
+                            ret = line.Remove(0, data.Length + 1);
                         }
+                        else
+                            pass = false;
                         if (pass)
                             break;
                     }
-                    objIniFile.Close();
                 }
                 return ret.Trim();
             }

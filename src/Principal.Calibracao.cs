@@ -75,7 +75,7 @@ namespace ServiceSolaris
 					await Sensor.LerSensores();
 				else if (e.Button == MouseButtons.Right)
 				{
-					pararLeitura = pararLeitura ? false : true;
+					pararLeitura = !pararLeitura;
 
 					while (true)
 					{
@@ -380,7 +380,6 @@ namespace ServiceSolaris
 
 				Parametros.UpdateIni("Sensor_CenterCXF", tBSCCX.Text);
 				Parametros.UpdateIni("Sensor_CenterCYF", tBSCCY.Text);
-				Parametros.UpdateIni("Sensor_CenterCYF", tBSCCY.Text);
 			}
 			else
 			{ 
@@ -397,7 +396,6 @@ namespace ServiceSolaris
 				Parametros.UpdateIni("Sensor_RightCYH", tBSRCY.Text);
 
 				Parametros.UpdateIni("Sensor_CenterCXH", tBSCCX.Text);
-				Parametros.UpdateIni("Sensor_CenterCYH", tBSCCY.Text);
 				Parametros.UpdateIni("Sensor_CenterCYH", tBSCCY.Text);
 			}
 		}
@@ -732,11 +730,11 @@ namespace ServiceSolaris
 
 		private void toolStripMenuItemGitPull_Click(object sender, EventArgs e)
 		{
-			using (GitBrigde brigde = new GitBrigde(new DirectoryInfo("SolarisIniMap").FullName))
+			using (GitBridge bridge = new GitBridge(new DirectoryInfo("SolarisIniMap").FullName))
 			{
 				try
 				{
-					brigde.Pull();
+					bridge.Pull();
 				}
 				catch (Exception ex)
 				{
@@ -750,13 +748,13 @@ namespace ServiceSolaris
 
 		private void enviarAtualizarDeIniParaServidorToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			using (GitBrigde brigde = new GitBrigde(new DirectoryInfo("SolarisIniMap").FullName))
+			using (GitBridge bridge = new GitBridge(new DirectoryInfo("SolarisIniMap").FullName))
 			{
 				try
 				{
-					brigde.Commit(DateTime.Now.ToString());
+					bridge.Commit(DateTime.Now.ToString());
 
-					brigde.Push();
+					bridge.Push();
 
 					Parametros.IniAlterado = false;
 				}

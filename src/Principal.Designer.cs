@@ -37,8 +37,8 @@ namespace ServiceSolaris
             this.buttonEnviaSimples = new Button();
             this.CONECTAR_DISPOSITIVO = new Button();
             this.buttonAddListComandos = new Button();
-            this.btLoadTXT = new Button();
-            this.btSaveTXT = new Button();
+            this.btIniciar = new Button();
+            this.btArquivo = new Button();
             this.groupBox1 = new GroupBox();
             this.trackAdIntensidade_Cupula = new Controle.TrackAd();
             this.groupBox12 = new GroupBox();
@@ -434,23 +434,23 @@ namespace ServiceSolaris
             this.buttonAddListComandos.UseVisualStyleBackColor = true;
             this.buttonAddListComandos.Click += new System.EventHandler(this.buttonAddListComandos_Click);
 
-            // btLoadTXT
-            this.btLoadTXT.Location = new Point(357, 525);
-            this.btLoadTXT.Name = "btLoadTXT";
-            this.btLoadTXT.Size = new Size(71, 34);
-            this.btLoadTXT.TabIndex = 20;
-            this.btLoadTXT.Text = "&Iniciar";
-            this.btLoadTXT.UseVisualStyleBackColor = true;
-            this.btLoadTXT.Click += new System.EventHandler(this.btLoadTXT_Click);
+            // btIniciar
+            this.btIniciar.Location = new Point(357, 525);
+            this.btIniciar.Name = "btIniciar";
+            this.btIniciar.Size = new Size(71, 34);
+            this.btIniciar.TabIndex = 20;
+            this.btIniciar.Text = "&Iniciar";
+            this.btIniciar.UseVisualStyleBackColor = true;
+            this.btIniciar.Click += new System.EventHandler(this.btIniciar_Click);
 
-            // btSaveTXT
-            this.btSaveTXT.Location = new Point(357, 630);
-            this.btSaveTXT.Name = "btSaveTXT";
-            this.btSaveTXT.Size = new Size(71, 31);
-            this.btSaveTXT.TabIndex = 22;
-            this.btSaveTXT.Text = "Arquivo";
-            this.btSaveTXT.UseVisualStyleBackColor = true;
-            this.btSaveTXT.Click += new System.EventHandler(this.btSaveTXT_Click);
+            // btArquivo
+            this.btArquivo.Location = new Point(357, 630);
+            this.btArquivo.Name = "btArquivo";
+            this.btArquivo.Size = new Size(71, 31);
+            this.btArquivo.TabIndex = 22;
+            this.btArquivo.Text = "Arquivo";
+            this.btArquivo.UseVisualStyleBackColor = true;
+            this.btArquivo.Click += new System.EventHandler(this.btArquivo_Click);
 
             // groupBox1
             this.groupBox1.BackColor = Color.Moccasin;
@@ -2341,10 +2341,10 @@ namespace ServiceSolaris
             this.Controls.Add(this.buttonInterromper);
             this.Controls.Add(this.listBoxListaComandos);
             this.Controls.Add(this.groupBox1);
-            this.Controls.Add(this.btSaveTXT);
+            this.Controls.Add(this.btArquivo);
             this.Controls.Add(this.buttonPausar);
             this.Controls.Add(this.camp);
-            this.Controls.Add(this.btLoadTXT);
+            this.Controls.Add(this.btIniciar);
             this.Controls.Add(this.textboxComando);
             this.Controls.Add(this.buttonAddListComandos);
             this.Controls.Add(this.buttonEnviaSimples);
@@ -2360,8 +2360,8 @@ namespace ServiceSolaris
             this.Name = "Principal";
             this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "Software de Serviço para Solaris";
-            this.FormClosing += new FormClosingEventHandler(this.USB_FORM_FormClosing);
-            this.Load += new System.EventHandler(this.FormMain_Load_1);
+            this.FormClosing += new FormClosingEventHandler(this.Principal_FormClosing);
+            this.Load += new System.EventHandler(this.Principal_Load);
             this.KeyDown += new KeyEventHandler(this.Principal_KeyDown);
             this.menuStrip1.ResumeLayout(false);
             this.menuStrip1.PerformLayout();
@@ -2431,8 +2431,8 @@ namespace ServiceSolaris
         private Button buttonEnviaSimples;
         private Button CONECTAR_DISPOSITIVO;
         private Button buttonAddListComandos;
-        private Button btLoadTXT;
-        private Button btSaveTXT;
+        private Button btIniciar;
+        private Button btArquivo;
         private GroupBox groupBox1;
         private Controle.TrackAd trackAdIntensidade_Cupula;
         private GroupBox groupBox12;

@@ -37,7 +37,7 @@ namespace ServiceSolaris
 
 
 
-        #region Control VARurrent
+        #region Control VAR Current
 
         public static ushort solaris_States_anterior = 0;
 
@@ -78,7 +78,7 @@ namespace ServiceSolaris
 
         #endregion
 
-        #region Contruct
+        #region Construct
         public Principal()
         {
             InitializeComponent();

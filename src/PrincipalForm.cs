@@ -242,7 +242,7 @@ namespace ServiceSolaris
                 SistemaProjecao.CentroFix = new Coordenada(X, Y);
             }
         }
-        private async void FormMain_Load_1(object sender, EventArgs e)
+        private async void Principal_Load(object sender, EventArgs e)
         {
             timer1.Enabled = true;
             // Exibe a versao do software e conecta ao dispositivo.
@@ -369,7 +369,7 @@ namespace ServiceSolaris
             await SistemaProjecao.PlotarXY(new Coordenada(nX,nY));
         }
 
-        private void btSaveTXT_Click(object sender, EventArgs e)
+        private void btArquivo_Click(object sender, EventArgs e)
         {
             OpenFileDialog openFileDialog1 = new OpenFileDialog();
             openFileDialog1.Filter = "Arquivo de texto (*.txt) | *.txt";
@@ -386,7 +386,7 @@ namespace ServiceSolaris
             }
         }
 
-        private void btLoadTXT_Click(object sender, EventArgs e)
+        private void btIniciar_Click(object sender, EventArgs e)
         {
             if (checkLoop.Checked)
             {
@@ -396,7 +396,7 @@ namespace ServiceSolaris
                         byte[] msg = Encoding.UTF8.GetBytes(s);
                         if (msg.Length == 0)
                             continue;
-                        msg[0] = (byte)0;
+                        msg[0] = 0;
                         Fluxo.EnviarComando(msg);
                     }
             }
@@ -405,7 +405,7 @@ namespace ServiceSolaris
                     byte[] msg = Encoding.UTF8.GetBytes(s);
                     if (msg.Length == 0)
                         continue;
-                    msg[0] = (byte)0;
+                    msg[0] = 0;
                     Fluxo.EnviarComando(msg);
                 }
         }
@@ -415,7 +415,7 @@ namespace ServiceSolaris
             listBoxListaComandos.Items.Remove(listBoxListaComandos.SelectedItem);
         }
 
-        private void USB_FORM_FormClosing(object sender, FormClosingEventArgs e)
+        private void Principal_FormClosing(object sender, FormClosingEventArgs e)
         {
             if (DialogResult.Yes != MessageBox.Show("Deseja sair do programa?", "Sair", MessageBoxButtons.YesNo, MessageBoxIcon.Question))
             {
@@ -428,7 +428,7 @@ namespace ServiceSolaris
             SistemaProjecao.SistemaMovimentou -= SistemaProjecao_SistemaMovimentou;
             Fluxo.DispositivoDesconectado(Fluxo.Controlador);
             if (cam != null && cam.VideoDevice != null) cam.StopCamera();
-            using (GitBrigde git = new GitBrigde((new DirectoryInfo(@"SolarisIniMap")).FullName))
+            using (GitBridge git = new GitBridge((new DirectoryInfo(@"SolarisIniMap")).FullName))
             if (Parametros.IniAlterado)
                 try
                 {
@@ -451,7 +451,7 @@ namespace ServiceSolaris
             byte[] msg = Encoding.UTF8.GetBytes(textboxComando.Text);
             if (msg.Length == 0)
                 return;
-            msg[0] = (byte)0;
+            msg[0] = 0;
             Fluxo.EnviarComando(msg);
         }
 

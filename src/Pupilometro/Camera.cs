@@ -139,12 +139,10 @@ namespace ServiceSolaris
         {
             Bitmap imagemP = (Bitmap)image.Clone();
             Point centerOriginal = new Point(imagemP.Width / 2, imagemP.Height / 2);
-            Bitmap img = null;
-
             EuclideanColorFiltering filter = new EuclideanColorFiltering(
            new AForge.Imaging.RGB(System.Drawing.Color.Black), (short)radiusColor);
 
-            img = image;
+            Bitmap img = image;
             filter.ApplyInPlace(image);
 
             BitmapData data = img.LockBits(
@@ -194,7 +192,6 @@ namespace ServiceSolaris
                 }
             }
             image = imagemP;
-            image = imagemP;
             if(blob != null)
             {
                 Point blobCenter = new Point(blob.Rectangle.X + blob.Rectangle.Width / 2, blob.Rectangle.Y + blob.Rectangle.Height / 2);
@@ -207,13 +204,10 @@ namespace ServiceSolaris
         public void Calibration(ref Bitmap image, int radiusColor)
         {
             Bitmap imagemP = (Bitmap)image.Clone();
-            Bitmap img = null;
-
-
             EuclideanColorFiltering filter = new EuclideanColorFiltering(
           new AForge.Imaging.RGB(System.Drawing.Color.Black), (short)radiusColor);
 
-            img = image;
+            Bitmap img = image;
             filter.ApplyInPlace(image);
 
             BitmapData data = img.LockBits(
@@ -248,8 +242,6 @@ namespace ServiceSolaris
 
                 if (shapeChecker.IsCircle(edges) && blob.Rectangle.Width < 60)
                 {
-                    List<Point> listEgdes = new List<Point>();
-                    edges.ForEach(edge => listEgdes.Add(new Point(edge.X,edge.Y)));
                     Graphics g = Graphics.FromImage(imagemP);
                     g.FillEllipse(Brushes.Red, new Rectangle(new Point(blob.Rectangle.Width / 2 + blob.Rectangle.X - 3, blob.Rectangle.Height / 2 + blob.Rectangle.Y - 3), new Size(6, 6)));
                     g.DrawEllipse(Pens.Cyan, blob.Rectangle);

@@ -1,7 +1,7 @@
 #!/bin/sh
 # Stand-in for the Solaris ini server (a git server that cannot be had here): a bare git
 # repository on this machine, and SolarisIniMap in the working folder as its clone, which is
-# where GitBrigde pulls and pushes with the git that the variable GIT names.
+# where GitBridge pulls and pushes with the git that the variable GIT names.
 # Usage: ini-server.sh WORKING_FOLDER [REPOSITORY]   (REPOSITORY: WORKING_FOLDER/ini-server.git)
 set -e
 pasta=$(cd "${1:-.}" && pwd)

@@ -241,7 +241,7 @@ public class PrincipalTests
 
             Campo<CheckBox>("checkLoop").Checked = true;
             Campo<TextBox>("textboxQtdeLoop").Text = "2";
-            Clicar("btLoadTXT");
+            Clicar("btIniciar");
             var enviados = Campo<ListBox>("Mesages_USB_Enviados");
             Ui.Esperar(() => enviados.Items.Cast<string>().Count(m => m == "Z+0002") == 2);
             Assert.DoesNotContain("W+0003", enviados.Items.Cast<string>());
